@@ -778,7 +778,7 @@ namespace PSTConverterWizard
 								// The count is shown to the user and is also used in temp-file and
 								// output names, which keeps those names unique within this run.
 								loadMessgesCount++;
-								UpdateLoadedMessagesCount(loadMessgesCount);
+								ShowStatus(loadMessgesCount);
 								try
 								{
 									msg.BodyEncoding = Encoding.UTF8;
@@ -804,7 +804,7 @@ namespace PSTConverterWizard
 											msgTempPath = msgTempPath + loadMessgesCount.ToString() + StringResources.ReadString(27365);
 											if (File.Exists(msgTempPath))
 												File.Delete(msgTempPath);
-											msgOld.Save(msgTempPath, SaveOptions.DefaultEml);
+											msgOld.Save(msgTempPath, Aspose.Email.SaveOptions.DefaultEml);
 											if (File.Exists(msgTempPath))
 											{
 												Byte[] byTemp = File.ReadAllBytes(msgTempPath);
@@ -1029,7 +1029,7 @@ namespace PSTConverterWizard
 							if (iEachFileLinesCount > 10000 && !tempMsg)
 							{
 								tempMsg = true;
-								setLabelText(true);
+								SetBusyVisible(true);
 							}
 
 							if (_eachLineOfMessages.IndexOf(StringResources.ReadString(27036)) == 0 || _eachLineOfMessages.IndexOf(StringResources.ReadString(27047)) == 0)
@@ -1066,7 +1066,7 @@ namespace PSTConverterWizard
 							trial_messsage_1 += _eachLineOfMessages;
 							trial_messsage_1 += StringResources.ReadString(27058);
 						}
-						setLabelText(false);
+						SetBusyVisible(false);
 						// At the end of the file, the text still gathered is the last message.
 						// When nothing is left, the text reader is closed and msg is set to null,
 						// which ends the main loop.

@@ -191,7 +191,7 @@ namespace PSTConverterWizard
                         }
                         catch
                         { }
-                        SetTestProcessOnStart(-1);
+                        ShowProgress(-1);
                         if (outputPathTextBox.Text.Trim() != string.Empty)
                         {
                             // A worker is created and started only when SenderFilter has exactly
@@ -386,7 +386,7 @@ namespace PSTConverterWizard
             // Installation settings load before the wizard is initialised. Certificate handling is
             // then set up process-wide.
             LoadInstallationSettings();
-            InitializeWizard();
+            SetDefaultOptions();
             BypassCertificateError();
         }
 	}

@@ -28,7 +28,7 @@ namespace PSTConverterWizard
 		{
 		}
 
-		private void OnBrowseClicked(object sender, EventArgs e)
+		private void OnSelectFolderClick(object sender, EventArgs e)
 		{
 			try
 			{
@@ -55,11 +55,11 @@ namespace PSTConverterWizard
 			}
 		}
 
-		private void OnHostFormShown(object sender, EventArgs e)
+		private void OnConvertTabClick(object sender, EventArgs e)
 		{
 		}
 
-		private void OnTreeNodeSelected(object sender, TreeViewEventArgs e)
+		private void OnTreeAfterCheck(object sender, TreeViewEventArgs e)
 		{
             e.Node.ExpandAll();
             // Leaf nodes have no children to update, so only nodes with children copy their check
@@ -77,7 +77,7 @@ namespace PSTConverterWizard
             }
 		}
 
-		private void OnDrawTreeNode(object sender, DrawTreeNodeEventArgs e)
+		private void OnTreeDrawNode(object sender, DrawTreeNodeEventArgs e)
 		{
             if (e.Node.Level == 0)
             {
@@ -108,111 +108,111 @@ namespace PSTConverterWizard
             }
         }
 
-		private void OnStatusPanelClick(object sender, EventArgs e)
+		private void OnStatusLabelClick(object sender, EventArgs e)
 		{
 		}
 
-		private void OnTimerTick(object sender, EventArgs e)
+		private void OnTabIndexChanged(object sender, EventArgs e)
 		{
 		}
 
-		private void OnProgressChanged(object sender, EventArgs e)
+		private void OnHelpTextChanged(object sender, EventArgs e)
 		{
 		}
 
-		private void OnCancelButtonClick(object sender, EventArgs e)
+		private void OnServerLabelClick(object sender, EventArgs e)
 		{
 		}
 
-		private void OnNextButtonClick(object sender, EventArgs e)
+		private void OnImapLabelClick(object sender, EventArgs e)
 		{
 		}
 
-		private void OnBackButtonClick(object sender, EventArgs e)
+		private void OnExchangeLabelClick(object sender, EventArgs e)
 		{
 		}
 
-		private void OnHeaderPaint(object sender, PaintEventArgs e)
+		private void OnFolderTreePanelPaint(object sender, PaintEventArgs e)
 		{
 		}
 
-		private void OnFooterLoad(object sender, EventArgs e)
+		private void OnFolderTreeLabelClick(object sender, EventArgs e)
 		{
 		}
 
-		private void OnFooterResize(object sender, EventArgs e)
+		private void OnMboxLabelClick(object sender, EventArgs e)
 		{
 		}
 
-		private void OnSidebarPaint(object sender, PaintEventArgs e)
+		private void OnServerPanelPaint(object sender, PaintEventArgs e)
 		{
 		}
 
-		private void OnSidebarResize(object sender, EventArgs e)
+		private void OnTitleLabelClick(object sender, EventArgs e)
 		{
 		}
 
-		private void OnLogPanelPaint(object sender, PaintEventArgs e)
+		private void OnPstPanelPaint(object sender, PaintEventArgs e)
 		{
 		}
 
-		private void OnDetailsPaint(object sender, PaintEventArgs e)
+		private void OnImapPanelPaint(object sender, PaintEventArgs e)
 		{
 		}
 
-		private void OnSummaryPaint(object sender, PaintEventArgs e)
+		private void OnExchangePanelPaint(object sender, PaintEventArgs e)
 		{
 		}
 
-		private void OnAboutClick(object sender, EventArgs e)
+		private void OnAboutTabClick(object sender, EventArgs e)
 		{
 		}
 
-		private void OnStatusBarPaint(object sender, PaintEventArgs e)
+		private void OnMboxPanelPaint(object sender, PaintEventArgs e)
 		{
 		}
 
-		private void OnFormClosing(object sender, CancelEventArgs e)
+		private void OnTreeContextMenuOpening(object sender, CancelEventArgs e)
 		{
 		}
 
-		private void OnMenuOpening(object sender, EventArgs e)
+		private void OnOpenMenuItemClick(object sender, EventArgs e)
 		{
 		}
 
-		private void OnHelpRequested(object sender, EventArgs e)
+		private void OnMenuSeparatorOneClick(object sender, EventArgs e)
 		{
 		}
 
-		private void OnFieldsValidated(object sender, EventArgs e)
+		private void OnSaveMenuItemClick(object sender, EventArgs e)
 		{
 		}
 
-		private void OnWindowActivated(object sender, EventArgs e)
+		private void OnMenuSeparatorTwoClick(object sender, EventArgs e)
 		{
 		}
 
-		private void OnWindowDeactivated(object sender, EventArgs e)
+		private void OnDeleteMenuItemClick(object sender, EventArgs e)
 		{
 		}
 
-		private void OnToolbarPaint(object sender, PaintEventArgs e)
+		private void OnSourcePanelPaint(object sender, PaintEventArgs e)
 		{
 		}
 
-		private void OnSettingsChanged(object sender, EventArgs e)
+		private void OnRenameMenuItemClick(object sender, EventArgs e)
 		{
 		}
 
-		private void OnRefreshClick(object sender, EventArgs e)
+		private void OnMenuSeparatorThreeClick(object sender, EventArgs e)
 		{
 		}
 
-		private void OnExportClick(object sender, EventArgs e)
+		private void OnExpandMenuItemClick(object sender, EventArgs e)
 		{
 		}
 
-		private void OnImportClick(object sender, EventArgs e)
+		private void OnCollapseMenuItemClick(object sender, EventArgs e)
 		{
 		}
 
@@ -228,19 +228,19 @@ namespace PSTConverterWizard
 		{
 		}
 
-		private void OpenProjectPage(object sender, LinkLabelLinkClickedEventArgs e)
+		private void OnSupportLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			// The resource string is passed as the file name to start, and each link handler reads
 			// a different numbered entry.
 			Process.Start(new ProcessStartInfo(StringResources.ReadString(14324)));
 		}
 
-		private void OpenReleaseNotes(object sender, LinkLabelLinkClickedEventArgs e)
+		private void OnWebsiteLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			Process process = Process.Start(new ProcessStartInfo(StringResources.ReadString(15592)));
 		}
 
-		private void OpenSupportPage(object sender, LinkLabelLinkClickedEventArgs e)
+		private void OnLicenseLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			Process.Start(new ProcessStartInfo(StringResources.ReadString(7292)));
 		}

@@ -319,6 +319,76 @@ namespace PSTConverterWizard
         }
 
         /// <summary>
+        /// Checks every direct child of the node, on the thread that owns the tree.
+        /// </summary>
+        private void CheckChildNodes(TreeNode folderNode)
+        {
+            try
+            {
+                if (!this.FolderTree.InvokeRequired)
+                {
+                    foreach (TreeNode child in folderNode.Nodes)
+                    {
+                        child.Checked = true;
+                    }
+                }
+                else
+                {
+                    MainWindow.NodeHandler d = new MainWindow.NodeHandler(CheckChildNodes);
+                    object[] args = { folderNode };
+                    object ret = this.Invoke(d, args);
+                }
+            }
+            catch { }
+        }
+
+        /// <summary>
+        /// Checks the node itself, on the thread that owns the tree.
+        /// </summary>
+        private void CheckParentNode(TreeNode folderNode)
+        {
+            try
+            {
+                if (!this.FolderTree.InvokeRequired)
+                {
+                    folderNode.Checked = true;
+                }
+                else
+                {
+                    MainWindow.NodeHandler d = new MainWindow.NodeHandler(CheckParentNode);
+                    object[] args = { folderNode };
+                    object ret = this.Invoke(d, args);
+                }
+            }
+            catch { }
+        }
+
+        /// <summary>
+        /// Orders the node's children by their text, on the thread that owns the tree.
+        /// </summary>
+        private void Sorting_Node(TreeNode folderNode)
+        {
+            try
+            {
+                if (!this.FolderTree.InvokeRequired)
+                {
+                    TreeNode[] children = new TreeNode[folderNode.Nodes.Count];
+                    folderNode.Nodes.CopyTo(children, 0);
+                    Array.Sort(children, (first, second) => string.Compare(first.Text, second.Text, StringComparison.CurrentCulture));
+                    folderNode.Nodes.Clear();
+                    folderNode.Nodes.AddRange(children);
+                }
+                else
+                {
+                    MainWindow.NodeHandler d = new MainWindow.NodeHandler(Sorting_Node);
+                    object[] args = { folderNode };
+                    object ret = this.Invoke(d, args);
+                }
+            }
+            catch { }
+        }
+
+        /// <summary>
         /// Shows or hides FileCountLabel and nothing else; the check on SummaryPanel works because
         /// all of the form's controls share the UI thread.
         /// </summary>
