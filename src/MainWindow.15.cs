@@ -427,7 +427,7 @@ namespace PSTConverterWizard
                     if (dir.ToLower().EndsWith(".eml") || dir.ToLower().EndsWith(".emlx") || dir.ToLower().EndsWith(".msg") || dir.ToLower().StartsWith(".eml"))
                     {
                         string strFileName = string.Empty;
-                        int indexofBack = dir.ToString().LastIndexOf(@"\");
+                        int indexofBack = dir.ToString().LastIndexOf(Path.DirectorySeparatorChar);
                         if (indexofBack != -1)
                         {
                             strFileName = dir.ToString().Substring(indexofBack + 1);
@@ -473,7 +473,7 @@ namespace PSTConverterWizard
                         if (bEMLELSE == true)
                         {
                             string strFileName = string.Empty;
-                            int indexofBack = dir.ToString().LastIndexOf(@"\");
+                            int indexofBack = dir.ToString().LastIndexOf(Path.DirectorySeparatorChar);
                             if (indexofBack != -1)
                             {
                                 strFileName = dir.ToString().Substring(indexofBack + 1);
@@ -503,7 +503,7 @@ namespace PSTConverterWizard
                 {
                     dir = dirs[dirctr];
                     string strFolderName = string.Empty;
-                    int indexofBackSlash = dir.ToString().LastIndexOf(@"\");
+                    int indexofBackSlash = dir.ToString().LastIndexOf(Path.DirectorySeparatorChar);
                     if (indexofBackSlash != -1)
                     {
                         strFolderName = dir.ToString().Substring(indexofBackSlash + 1);

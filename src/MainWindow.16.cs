@@ -81,10 +81,10 @@ namespace PSTConverterWizard
                         string strPath = string.Empty;
                         // The folder is taken from the first file only. Every file is shown under
                         // that one directory node, even if the files come from different folders.
-                        int ind1 = files[0].ToString().LastIndexOf('\\');
+                        int ind1 = files[0].ToString().LastIndexOf(Path.DirectorySeparatorChar);
 
-                        // With no backslash in the first path no nodes are added, but FolderFilter
-                        // is still set and the tree is refreshed.
+                        // With no directory separator in the first path no nodes are added, but
+                        // FolderFilter is still set and the tree is refreshed.
                         if (ind1 != -1)
                         {
                             strPath = (files[0].ToString()).Substring(0, ind1 + 1);
@@ -103,9 +103,9 @@ namespace PSTConverterWizard
                                 strFile = files[index1];
 
                                 string strTentFile = string.Empty;
-                                // Only the part after the last backslash is the node text. Without
-                                // a backslash the text stays empty.
-                                int ind = strFile.ToString().LastIndexOf('\\');
+                                // Only the part after the last directory separator is the node
+                                // text. Without one the text stays empty.
+                                int ind = strFile.ToString().LastIndexOf(Path.DirectorySeparatorChar);
 
                                 if (ind != -1)
                                 {
@@ -321,7 +321,7 @@ namespace PSTConverterWizard
 
                     if (total > 0)
                     {
-                        int ind1 = files[0].ToString().LastIndexOf('\\');
+                        int ind1 = files[0].ToString().LastIndexOf(Path.DirectorySeparatorChar);
                         if (ind1 != -1)
                         {
                             string strPath = (files[0]).Substring(0, ind1);

@@ -340,9 +340,9 @@ namespace PSTConverterWizard
                         // Attributes are read only for paths that exist as directories. Any other
                         // path keeps the value 0, so it counts as a non-directory and is added.
                         if (Directory.Exists(node.FullPath)) { j = File.GetAttributes(node.FullPath); }
-                        // This removes the machine name followed by "\Desktop\" from the node
-                        // path, anywhere it appears in the string.
-                        if ((j & FileAttributes.Directory) != FileAttributes.Directory) { string s = Environment.MachineName + "\\Desktop\\"; string strFullPath = node.FullPath.Replace(s, ""); list.Add(strFullPath); }
+                        // Every path starts with the machine-name root node (FillTree); this
+                        // removes that name and its separator, so the rest is a file path.
+                        if ((j & FileAttributes.Directory) != FileAttributes.Directory) { string s = Environment.MachineName + "\\"; string strFullPath = node.FullPath.Replace(s, ""); list.Add(strFullPath); }
                     }
                     list.AddRange(CollectCheckedPaths(node.Nodes));
                 }
