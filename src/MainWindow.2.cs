@@ -194,10 +194,11 @@ namespace PSTConverterWizard
                         ShowProgress(-1);
                         if (outputPathTextBox.Text.Trim() != string.Empty)
                         {
-                            // A worker is created and started only when SenderFilter has exactly
-                            // this text. Otherwise nothing starts, the button label is unchanged,
-                            // and the handler still returns without advancing the step.
-                            if (this.SenderFilter == "Convert EML to MBOX")
+                            // A worker is created and started only when SenderFilter holds the text
+                            // that SetDefaultOptions, ApplyModeLayout and ChooseOutputPath set.
+                            // Otherwise nothing starts, the button label is unchanged, and the
+                            // handler still returns without advancing the step.
+                            if (this.SenderFilter == StringResources.ReadString(7048))
                             {
                                 // No output directory is created when selectedMode is 20.
                                 if (!Directory.Exists(outputPathTextBox.Text) && selectedMode != 20)

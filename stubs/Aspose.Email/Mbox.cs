@@ -58,8 +58,8 @@ namespace Aspose.Email.Storage.Mbox
         }
 
         /// <summary>
-        /// Reads the next message, or null at the end. The stream is left right after the
-        /// message: at the next "From " line, or at the end.
+        /// Reads the next message, or null when no message text is left. The stream is left right
+        /// after the message: at the next "From " line, or at the end.
         /// </summary>
         public MailMessage ReadNextMessage()
         {
@@ -78,7 +78,6 @@ namespace Aspose.Email.Storage.Mbox
                         stream.Position = start;
                         break;
                     }
-                    any = true;
                     continue;
                 }
                 any = true;
