@@ -1,0 +1,128 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Aspose.Email;
+using Aspose.Email.Storage.Mbox;
+using EmbeddedResources;
+using Xunit;
+
+namespace PSTConverterWizard.Tests
+{
+    public class RunTests
+    {
+        static readonly string Separator = StringResources.ReadString(7414);
+
+        /// <summary>Three messages: two with attachments, one name used twice.</summary>
+        static string ThreeMessages(string folder)
+        {
+            return Wizard.Mbox(Path.Combine(folder, "box.mbox"),
+                Wizard.Message("one", "a.txt"), Wizard.Message("two", "a.txt", "b.txt"), Wizard.Message("three"));
+        }
+
+        [Fact]
+        public void TheActionButtonStartsTheRunWhichLogsEachFileAndTheResult()
+        {
+            string folder = Wizard.NewFolder();
+            ThreeMessages(folder);
+            string output = Path.Combine(folder, "out");
+            using (MainWindow window = Wizard.Open())
+            {
+                window.Set("DataDirectory", folder + Path.DirectorySeparatorChar);
+                window.Get<ArrayList>("srcMboxFiles").Add(folder + "\\box.mbox");
+                window.Get<TextBox>("outputPathTextBox").Text = output;
+                window.Set("CurrentStep", 4);
+
+                window.Next();
+
+                Assert.Equal("Finish", window.Get<Button>("actionButton").Text);
+                Thread worker = window.Get<Thread>("WorkerThread");
+                // The trial notice and the completion message are closed as they come up.
+                Wizard.Pump(() =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                        if (!(form is MainWindow)) form.BeginInvoke(new Action(form.Close));
+                    return !worker.IsAlive;
+                });
+                Assert.False(worker.IsAlive);
+                Assert.True(File.Exists(Path.Combine(output, "box.mbox" + Separator + "a.txt")));
+                string[] log = File.ReadAllLines(folder + Path.DirectorySeparatorChar + StringResources.ReadString(6643));
+                Assert.StartsWith("Program started at ", log[1]);
+                Assert.Equal(new[]
+                {
+                    "                MBOX to EML Conversion",
+                    StringResources.ReadString(27928) + folder + "\\box.mbox",
+                    StringResources.ReadString(27943) + StringResources.ReadString(17294) + "3",
+                    StringResources.ReadString(28470) + output,
+                    StringResources.ReadString(28558)
+                }, log.Skip(3));
+            }
+        }
+
+        [Fact]
+        public void EveryAttachmentIsSavedAndATakenNameGetsANumber()
+        {
+            string folder = Wizard.NewFolder();
+            string mbox = ThreeMessages(folder);
+            string output = Path.Combine(folder, "out");
+            Directory.CreateDirectory(output);
+            using (MainWindow window = Wizard.Open())
+            {
+                window.ReadFolderStructure(3, null, output, mbox, "", null);
+
+                Assert.Equal("one a.txt", File.ReadAllText(output + Separator + "a.txt"));
+                Assert.Equal("two a.txt", File.ReadAllText(output + Separator + "1" + StringResources.ReadString(20649) + "a.txt"));
+                Assert.Equal("two b.txt", File.ReadAllText(output + Separator + "b.txt"));
+                Assert.Equal(StringResources.ReadString(17934) + "3" + StringResources.ReadString(17983), window.Get<Label>("ProgressLabel").Text);
+            }
+        }
+
+        [Fact]
+        public void TheTrialSavesTwentyAttachmentsAFile()
+        {
+            string folder = Wizard.NewFolder();
+            string[] names = Enumerable.Range(1, 21).Select(i => "n" + i + ".txt").ToArray();
+            string mbox = Wizard.Mbox(Path.Combine(folder, "box.mbox"), Wizard.Message("many", names), Wizard.Message("more", "last.txt"));
+            string output = Path.Combine(folder, "out");
+            Directory.CreateDirectory(output);
+            using (MainWindow window = Wizard.Open())
+            {
+                window.ReadFolderStructure(3, null, output, mbox, "", null);
+
+                Assert.Equal(20, Directory.GetFiles(folder).Count(f => f.StartsWith(output + Separator)));
+            }
+        }
+
+        [Fact]
+        public void TheMboxCopyHoldsEveryMessageWithoutAttachments()
+        {
+            string folder = Wizard.NewFolder();
+            string mbox = ThreeMessages(folder);
+            string output = Path.Combine(folder, "out");
+            Directory.CreateDirectory(output);
+            using (MainWindow window = Wizard.Open())
+            {
+                window.Get<RadioButton>("PstOptionRadio").Checked = true;
+
+                window.ReadFolderStructure(4, null, output, mbox, "", null);
+
+                string copy = Directory.GetFiles(folder).Single(f => f.StartsWith(output + Separator));
+                using (FileStream stream = File.OpenRead(copy))
+                using (MboxrdStorageReader reader = new MboxrdStorageReader(stream, false))
+                {
+                    MailMessage message;
+                    string subjects = string.Empty;
+                    while ((message = reader.ReadNextMessage()) != null)
+                    {
+                        subjects += message.Subject + " ";
+                        Assert.Equal(0, message.Attachments.Count);
+                    }
+                    Assert.Equal("one two three ", subjects);
+                }
+                Assert.Contains("\n>From here on", File.ReadAllText(copy));
+            }
+        }
+    }
+}
