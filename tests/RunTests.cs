@@ -22,6 +22,33 @@ namespace PSTConverterWizard.Tests
                 Wizard.Message("one", "a.txt"), Wizard.Message("two", "a.txt", "b.txt"), Wizard.Message("three"));
         }
 
+        /// <summary>
+        /// Presses the action button on the last step with the file selected and waits for the
+        /// run to end, closing the trial notice and the completion message as they come up.
+        /// Returns the log's lines after its start-time line.
+        /// </summary>
+        static string[] Run(MainWindow window, string folder, string output)
+        {
+            window.Get<ArrayList>("srcMboxFiles").Add(folder + "\\box.mbox");
+            window.Get<TextBox>("outputPathTextBox").Text = output;
+            window.Set("CurrentStep", 4);
+
+            window.Next();
+
+            Assert.Equal("Finish", window.Get<Button>("actionButton").Text);
+            Thread worker = window.Get<Thread>("WorkerThread");
+            Wizard.Pump(() =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    if (!(form is MainWindow)) form.BeginInvoke(new Action(form.Close));
+                return !worker.IsAlive;
+            });
+            Assert.False(worker.IsAlive);
+            string[] log = File.ReadAllLines(window.Get<string>("DataDirectory") + StringResources.ReadString(6643));
+            Assert.StartsWith("Program started at ", log[1]);
+            return log.Skip(3).ToArray();
+        }
+
         [Fact]
         public void TheActionButtonStartsTheRunWhichLogsEachFileAndTheResult()
         {
@@ -30,26 +57,9 @@ namespace PSTConverterWizard.Tests
             string output = Path.Combine(folder, "out");
             using (MainWindow window = Wizard.Open())
             {
-                window.Set("DataDirectory", folder + Path.DirectorySeparatorChar);
-                window.Get<ArrayList>("srcMboxFiles").Add(folder + "\\box.mbox");
-                window.Get<TextBox>("outputPathTextBox").Text = output;
-                window.Set("CurrentStep", 4);
+                string[] log = Run(window, folder, output);
 
-                window.Next();
-
-                Assert.Equal("Finish", window.Get<Button>("actionButton").Text);
-                Thread worker = window.Get<Thread>("WorkerThread");
-                // The trial notice and the completion message are closed as they come up.
-                Wizard.Pump(() =>
-                {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                        if (!(form is MainWindow)) form.BeginInvoke(new Action(form.Close));
-                    return !worker.IsAlive;
-                });
-                Assert.False(worker.IsAlive);
                 Assert.True(File.Exists(Path.Combine(output, "box.mbox" + Separator + "a.txt")));
-                string[] log = File.ReadAllLines(folder + Path.DirectorySeparatorChar + StringResources.ReadString(6643));
-                Assert.StartsWith("Program started at ", log[1]);
                 Assert.Equal(new[]
                 {
                     "                MBOX to EML Conversion",
@@ -57,7 +67,30 @@ namespace PSTConverterWizard.Tests
                     StringResources.ReadString(27943) + StringResources.ReadString(17294) + "3",
                     StringResources.ReadString(28470) + output,
                     StringResources.ReadString(28558)
-                }, log.Skip(3));
+                }, log);
+                Assert.Equal(StringResources.ReadString(6023), window.Get<Button>("actionButton").Text);
+            }
+        }
+
+        [Fact]
+        public void AStoppedRunReadsNoFurtherFileAndLogsTheStop()
+        {
+            string folder = Wizard.NewFolder();
+            ThreeMessages(folder);
+            string output = Path.Combine(folder, "out");
+            using (MainWindow window = Wizard.Open())
+            {
+                window.Set("IsCancelled", true);
+
+                string[] log = Run(window, folder, output);
+
+                Assert.False(Directory.Exists(Path.Combine(output, "box.mbox")));
+                Assert.Equal(new[]
+                {
+                    "                MBOX to EML Conversion",
+                    StringResources.ReadString(28470) + output,
+                    StringResources.ReadString(28509)
+                }, log);
             }
         }
 

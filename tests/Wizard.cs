@@ -13,11 +13,15 @@ namespace PSTConverterWizard.Tests
     {
         const BindingFlags Members = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
-        /// <summary>Shows the window, which loads the settings as the program does.</summary>
+        /// <summary>
+        /// Shows the window, which loads the settings as the program does; the log goes to a
+        /// folder of its own.
+        /// </summary>
         public static MainWindow Open()
         {
             MainWindow window = new MainWindow();
             window.Show();
+            window.Set("DataDirectory", NewFolder() + Path.DirectorySeparatorChar);
             return window;
         }
 

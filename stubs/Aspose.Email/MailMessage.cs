@@ -41,7 +41,7 @@ namespace Aspose.Email
 
         public string Body { get { return Mime.TextBody ?? Mime.HtmlBody ?? string.Empty; } }
 
-        public string HtmlBody { get { return Mime.HtmlBody; } }
+        internal string HtmlBody { get { return Mime.HtmlBody; } }
 
         /// <summary>The charset that text parts are written in from now on.</summary>
         public Encoding BodyEncoding
@@ -71,7 +71,7 @@ namespace Aspose.Email
 
     public class MailAddress
     {
-        public MailAddress(string address, string displayName)
+        internal MailAddress(string address, string displayName)
         {
             Address = address;
             DisplayName = displayName;
@@ -84,7 +84,7 @@ namespace Aspose.Email
 
         public string Address { get; private set; }
 
-        public string DisplayName { get; private set; }
+        internal string DisplayName { get; private set; }
 
         /// <summary>The part of the address before the '@'.</summary>
         public string User { get { return Address.Split('@')[0]; } }
@@ -183,8 +183,6 @@ namespace Aspose.Email
         }
 
         public int Count { get { return owner.Mime.Attachments.Count(); } }
-
-        public Attachment this[int index] { get { return Items[index]; } }
 
         public void Add(Attachment attachment)
         {

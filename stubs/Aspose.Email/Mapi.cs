@@ -46,11 +46,11 @@ namespace Aspose.Email.Mapi
         public string DisplayTo { get; private set; }
         public string DisplayCc { get; private set; }
         public MapiAttachmentCollection Attachments { get; private set; }
-        public MapiMessageFlags Flags { get; private set; }
+        private MapiMessageFlags flags;
 
         public void SetMessageFlags(MapiMessageFlags flags)
         {
-            Flags |= flags;
+            this.flags |= flags;
         }
     }
 

@@ -65,6 +65,7 @@ namespace Aspose.Email.Storage.Mbox
         {
             MemoryStream message = new MemoryStream();
             bool any = false;
+            int blank = 0;
             while (true)
             {
                 long start = stream.Position;
@@ -85,9 +86,12 @@ namespace Aspose.Email.Storage.Mbox
                 int quotes = line.TakeWhile(b => b == '>').Count();
                 int skip = quotes > 0 && IsSeparator(line, quotes) ? 1 : 0;
                 message.Write(line, skip, line.Length - skip);
+                blank = line.All(c => c == '\r' || c == '\n') ? line.Length : 0;
             }
             if (!any)
                 return null;
+            // The blank line before a "From " line belongs to the mbox, not to the message.
+            message.SetLength(message.Length - blank);
             message.Position = 0;
             return new MailMessage(MimeMessage.Load(message));
         }

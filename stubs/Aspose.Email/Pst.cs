@@ -27,11 +27,11 @@ namespace Aspose.Email.Storage.Pst
 
     public class MessageStore
     {
-        public string DisplayName { get; private set; }
+        private string displayName;
 
         public void ChangeDisplayName(string name)
         {
-            DisplayName = name;
+            displayName = name;
         }
     }
 
@@ -47,7 +47,7 @@ namespace Aspose.Email.Storage.Pst
             DisplayName = name;
         }
 
-        public string DisplayName { get; private set; }
+        private string DisplayName { get; set; }
 
         public string ContainerClass { get; } = "IPF.Note";
 
