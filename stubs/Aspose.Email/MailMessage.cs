@@ -177,11 +177,6 @@ namespace Aspose.Email
             this.owner = owner;
         }
 
-        private List<Attachment> Items
-        {
-            get { return owner.Mime.Attachments.Select(a => new Attachment(a)).ToList(); }
-        }
-
         public int Count { get { return owner.Mime.Attachments.Count(); } }
 
         public void Add(Attachment attachment)
@@ -216,7 +211,7 @@ namespace Aspose.Email
 
         public IEnumerator<Attachment> GetEnumerator()
         {
-            return Items.GetEnumerator();
+            return owner.Mime.Attachments.Select(a => new Attachment(a)).GetEnumerator();
         }
 
         IEnumerator IEnumerable.GetEnumerator()
