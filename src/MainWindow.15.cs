@@ -401,7 +401,8 @@ namespace PSTConverterWizard
         /// <summary>
         /// Adds the mail files and mail-bearing subfolders under strsDirectory to the tree,
         /// recursing into a subfolder only if it holds at least one mail file somewhere beneath it.
-        /// Any exception ends the scan of that level silently.
+        /// A subfolder that cannot be listed is skipped; any other exception ends the scan of that
+        /// level silently.
         /// </summary>
         private void ScanMailboxFolders(string strsDirectory, TreeNode tvOutlook)
         {
@@ -457,8 +458,8 @@ namespace PSTConverterWizard
                             {
                                 string strLine = reader.ReadLine();
                                 // If the file is empty, ReadLine returns null, and the exception
-                                // is swallowed, so the file is skipped. The reader is not closed
-                                // on that path.
+                                // is swallowed, so the file is skipped. The catch closes the
+                                // reader on that path.
                                 if (strLine.IndexOf("To: ") == 0 || strLine.IndexOf("From: ") == 0)
                                 {
                                     bEMLELSE = true;
@@ -469,6 +470,8 @@ namespace PSTConverterWizard
                         }
                         catch
                         {
+                            if (reader != null)
+                                reader.Close();
                         }
                         if (bEMLELSE == true)
                         {
@@ -510,8 +513,16 @@ namespace PSTConverterWizard
                     }
                     // This is a recursive search of the whole subtree, used only to decide whether
                     // the folder deserves a node. Deep trees are therefore read again on each
-                    // level of recursion.
-                    String[] insideFiles = Directory.GetFiles(dir, "*.*", SearchOption.AllDirectories);
+                    // level of recursion. A folder somewhere below that denies access makes the
+                    // listing throw; only this folder is then left out, not its siblings.
+                    String[] insideFiles = new String[0];
+                    try
+                    {
+                        insideFiles = Directory.GetFiles(dir, "*.*", SearchOption.AllDirectories);
+                    }
+                    catch
+                    {
+                    }
                     if (insideFiles.Length > 0)
                     {
                         bool bResult = false;
@@ -545,6 +556,8 @@ namespace PSTConverterWizard
                                 }
                                 catch
                                 {
+                                    if (reader != null)
+                                        reader.Close();
                                 }
                                 if (bEMLELSE == true)
                                 {

@@ -301,17 +301,16 @@ namespace PSTConverterWizard
         {
             try
             {
-                // Folder records are cleared before the dialog opens, so they are gone even if the
-                // user cancels.
-                this.FolderInfos.Clear();
-
                 DialogResult dReslt = ImportDialog.ShowDialog();
 
                 string[] files;
                 int total;
 
+                // Folder records are cleared only when the user does not cancel.
                 if (dReslt != DialogResult.Cancel)
                 {
+                    this.FolderInfos.Clear();
+
                     // Any result other than Cancel switches FillTree to the mailbox-file branch,
                     // even when no files were chosen.
                     this.IsMailboxLoaded = true;
@@ -682,10 +681,12 @@ namespace PSTConverterWizard
                         }
                     }
 
+                    // Inside a mailbox file the filter is the file path followed by the folder
+                    // path inside it; otherwise it is the joined node path.
                     if (path.Length > 0)
-                        this.FolderFilter = path;
-
-                    this.FolderFilter = str;
+                        this.FolderFilter = path + (strfile.Length > 0 ? StringResources.ReadString(7414) + strfile : string.Empty);
+                    else
+                        this.FolderFilter = str;
                     str = str.Replace(this.FolderFilter, string.Empty);
                 }
                 else

@@ -200,17 +200,19 @@ namespace PSTConverterWizard
                                 {
                                     // If the first message lacks the header, the whole file is
                                     // rejected at once. Later messages without it are just
-                                    // skipped. This return also skips the cleanup below, so the
-                                    // stream and reader stay open and root stays in TreeNodeList.
+                                    // skipped. The stream and reader are closed and root leaves
+                                    // TreeNodeList here, as in the cleanup below.
                                     if (nMessageCount == 0)
                                     {
+                                        fileStreamInput.Close();
+                                        ((IDisposable)reader1).Dispose();
+                                        TreeNodeList.Remove(root);
                                         return false;
                                     }
                                 }
                                 nMessageCount++;
                                 // A failed read is tried once more. If the retry also throws, the
-                                // outer catch swallows it, msg is unchanged, and the same message
-                                // is processed again.
+                                // catch below sets msg to null, which ends the scan of this file.
                                 try
                                 {
                                     msg = reader1.ReadNextMessage();
@@ -220,7 +222,7 @@ namespace PSTConverterWizard
                                     msg = reader1.ReadNextMessage();
                                 }
                             }
-                            catch { }
+                            catch { msg = null; }
                         }
                         ResetControlState();
                         fileStreamInput.Close();

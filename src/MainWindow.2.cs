@@ -30,10 +30,10 @@ namespace PSTConverterWizard
             }
             else if ((CurrentStep + 1) == 4)
             {
-                // Leaving step 3 while ScanWorker is still filling the tree would read an
-                // incomplete selection, so the move is refused until it finishes.
+                // Leaving step 3 while ExportWorker or ScanWorker is still filling the tree would
+                // read an incomplete selection, so the move is refused until both finish.
                 try
-                { if (ScanWorker != null && ScanWorker.IsBusy) { string strMsg = "Please wait for the folder list.\nIt may take some minutes."; MessageBoxButtons mesbut = MessageBoxButtons.OK; MessageBox.Show(strMsg, LicenseText, mesbut, MessageBoxIcon.Stop); return; } }
+                { if ((ScanWorker != null && ScanWorker.IsBusy) || ExportWorker.IsBusy) { string strMsg = "Please wait for the folder list.\nIt may take some minutes."; MessageBoxButtons mesbut = MessageBoxButtons.OK; MessageBox.Show(strMsg, LicenseText, mesbut, MessageBoxIcon.Stop); return; } }
                 catch { }
                 //Specify exportable folders
                 List<string> selectedPaths = CollectCheckedPaths(this.FolderTree.Nodes);
@@ -103,14 +103,13 @@ namespace PSTConverterWizard
                             {
                                 strItem = strFileName.Substring(indexChar + 1);
                                 bool isAdd = false;
-                                // A name is skipped when it starts, case-insensitively, with a
-                                // name already pending. For example, "Inbox.mbox" is skipped if
-                                // "Inbox" is already in the list. This is a prefix test, not an
-                                // equality test.
+                                // A name is skipped when it equals, case-insensitively, a name
+                                // already pending. For example, "Inbox.mbox" is still added if
+                                // "Inbox" is already in the list.
                                 for (int iCount = 0; iCount < PendingFiles.Count; iCount++)
                                 {
                                     try
-                                    { if (strItem.IndexOf(PendingFiles[iCount], 0, strItem.Length, StringComparison.OrdinalIgnoreCase) == 0) { isAdd = true; break; } }
+                                    { if (string.Equals(strItem, PendingFiles[iCount], StringComparison.OrdinalIgnoreCase)) { isAdd = true; break; } }
                                     catch { }
                                 }
                                 if (isAdd == false)

@@ -32,14 +32,12 @@ namespace PSTConverterWizard
 		{
 			try
 			{
-                // FolderInfos is cleared before the dialog opens, so it ends up empty even when
-                // the user cancels.
-                FolderInfos.Clear();
 				FolderSelectDialog fsd = new FolderSelectDialog();
-                // ShowDialog takes the form's window handle as owner, and the path fields below
-                // are updated only when it returns true.
+                // ShowDialog takes the form's window handle as owner, and FolderInfos and the
+                // path fields below are updated only when it returns true.
                 if (fsd.ShowDialog(Handle))
 				{
+                    FolderInfos.Clear();
                     OutputTextBox.Text = fsd.FileName;
                     // Clearing this flag means a mailbox loaded from the earlier folder is no
                     // longer treated as loaded.

@@ -121,6 +121,7 @@ namespace PSTConverterWizard
                                         catch { }
                                     }
                                 }
+                                searchDialog.Dispose();
                             }
 
                             // Empty when there are fewer than 100 contacts, or when the dialog was
@@ -209,8 +210,9 @@ namespace PSTConverterWizard
                             {
                                 try
                                 {
-                                    // Each grid row is tested against every menu entry with no
-                                    // break, so when several entries match, the last one wins.
+                                    // Each grid row is tested against every menu entry. The first
+                                    // entry that holds the whole address wins and ends the search;
+                                    // among entries that hold only its local part, the last one wins.
                                     string strFINDaddress = PendingFiles[i_dname];
                                     for (int i_delv = 0; i_delv < ExcludedFolders.Count; i_delv++)
                                     {
@@ -220,10 +222,12 @@ namespace PSTConverterWizard
                                             if (strToolStripText_delvADD.Contains(strFINDaddress))
                                             {//Case 1
                                                 FileGrid.Rows[i_dname].Cells[1].Value = strToolStripText_delvADD;
+                                                break;
                                             }
                                             else if (strToolStripText_delvADD.IndexOf(strFINDaddress, 0, StringComparison.OrdinalIgnoreCase) != -1)
                                             {//Case 2 (e.g. ignoring CaSeS)
                                                 FileGrid.Rows[i_dname].Cells[1].Value = strToolStripText_delvADD;
+                                                break;
                                             }
                                             else
                                             {

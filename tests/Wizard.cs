@@ -64,6 +64,21 @@ namespace PSTConverterWizard.Tests
             }
         }
 
+        /// <summary>
+        /// Closes every other window the moment it opens (the refusal boxes), until disposed.
+        /// </summary>
+        public static IDisposable CloseDialogs()
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form form in new System.Collections.Generic.List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+                    if (!(form is MainWindow)) form.Close();
+            };
+            timer.Start();
+            return timer;
+        }
+
         public static string NewFolder()
         {
             string folder = Path.Combine(Path.GetTempPath(), "wizard-" + Guid.NewGuid().ToString("N"));

@@ -62,6 +62,14 @@ namespace PSTConverterWizard.Tests
                 Wizard.Pump(() => !scan.IsBusy && tree.Nodes.Count > 0);
 
                 Find(tree.Nodes[0].Nodes[0].Nodes, "a.eml").Checked = true;
+
+                // While the scan fills the tree again, the step is refused.
+                scan.RunWorkerAsync();
+                using (Wizard.CloseDialogs())
+                    window.Next();
+                Assert.Equal(3, window.Get<int>("CurrentStep"));
+                Wizard.Pump(() => !scan.IsBusy);
+
                 window.Next();
 
                 Assert.Equal(4, window.Get<int>("CurrentStep"));
@@ -90,6 +98,8 @@ namespace PSTConverterWizard.Tests
 
                 Assert.True(Find(source.Nodes, "a.eml").Checked);
                 Assert.True(b.Checked);
+                // The scan has let go of the files it read.
+                File.Open(Path.Combine(folder, "a.eml"), FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
             }
         }
 
