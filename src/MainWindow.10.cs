@@ -32,8 +32,8 @@ namespace PSTConverterWizard
         /// <summary>
         /// Shared state is read and changed here: UserName must name the storage file currently
         /// being written, PstStorage is disposed and replaced, and RetryCount, IsConverting and
-        /// CurrentFolder are updated. Every exception is swallowed, so a failed rollover leaves the
-        /// caller with whatever folderInfo_Write held when the failure happened.
+        /// CurrentFolder are updated. Every exception is passed on to the caller, so a failed
+        /// rollover does not leave it writing into the disposed storage.
         /// </summary>
         public void CheckPstSize(ref FolderInfo folderInfo_Write, string strTreePath, string strCurrentFolder)
         {
@@ -135,6 +135,7 @@ namespace PSTConverterWizard
                     }
                     catch
                     {
+                        throw;
                     }
 
                     // Create body folder
@@ -197,11 +198,13 @@ namespace PSTConverterWizard
                     }
                     catch
                     {
+                        throw;
                     }
                 }
             }
             catch
             {
+                throw;
             }
         }
 
@@ -239,7 +242,8 @@ namespace PSTConverterWizard
                 // Subject
                 try
                 {
-                    itemResult = itemResult + quote + message.Subject + quote + comma;
+                    // A quote inside a field is doubled, so it does not end the field.
+                    itemResult = itemResult + quote + message.Subject.Replace("\"", "\"\"") + quote + comma;
                 }
                 catch
                 {
@@ -262,7 +266,7 @@ namespace PSTConverterWizard
                         // remove the final caracters
                         msgBody = msgBody.Remove((Int16.MaxValue - 267));
                     }
-                    itemResult = itemResult + quote + msgBody + quote + comma;
+                    itemResult = itemResult + quote + msgBody.Replace("\"", "\"\"") + quote + comma;
                 }
                 catch
                 {
@@ -380,7 +384,7 @@ namespace PSTConverterWizard
                             // The folder is destAttachments plus the text from ReadString(22325).
                             // It is created on the first attachment that gets this far and reused
                             // after that.
-                            if (fullName != null)
+                            if (fullName.Length > 0)
                             {
                                 // assign path
                                 string attachSuffixPath = destAttachments + StringResources.ReadString(22325);
@@ -393,6 +397,9 @@ namespace PSTConverterWizard
 
                                 // save attachment in directory
                                 string attachFilePath = attachSuffixPath + StringResources.ReadString(7414) + Path.GetFileName(fullName);
+                                // A taken name gets a number in front, as in ReadFolderStructure.
+                                for (int index = 1; File.Exists(attachFilePath); index++)
+                                    attachFilePath = attachSuffixPath + StringResources.ReadString(7414) + index + StringResources.ReadString(20649) + Path.GetFileName(fullName);
                                 // The canonical folder path with exactly one trailing separator,
                                 // so the prefix test below cannot match a sibling folder whose
                                 // name only starts the same way.
@@ -402,8 +409,6 @@ namespace PSTConverterWizard
                                 // still resolve outside the folder.
                                 if (Path.GetFullPath(attachFilePath).StartsWith(attachBaseDir, StringComparison.OrdinalIgnoreCase))
                                 {
-                                    // Attachments that share a name are all written to the same
-                                    // path.
                                     myAttachment.Save(attachFilePath);
                                 }
 

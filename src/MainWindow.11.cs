@@ -148,7 +148,7 @@ namespace PSTConverterWizard
                             // body text contains no line feed characters.
                             conBody = conBody.Replace("<br>", "<br/>");
                             conBody = conBody.Replace("\n", "");
-                            subString = startholder + "<![CDATA[" + conBody + stopholder;
+                            subString = startholder + "<![CDATA[" + conBody + "]]>" + stopholder;
                             contactXMLstring = contactXMLstring.Insert(intstartindex, subString);
                         }
                     }
@@ -178,7 +178,7 @@ namespace PSTConverterWizard
 
                             conBody = conBody.Replace("<br>", "<br/>");
                             conBody = conBody.Replace("\n", "");
-                            subString = startholder + "<![CDATA[" + conBody + stopholder;
+                            subString = startholder + "<![CDATA[" + conBody + "]]>" + stopholder;
                             contactXMLstring = contactXMLstring.Insert(intstartindex, subString);
                         }
                     }
@@ -209,7 +209,7 @@ namespace PSTConverterWizard
                         contactXMLstring = contactXMLstring.Remove(intstartindex, intendindex - intstartindex);
                         subString = string.Empty;
                         
-                        subString = startholder + "<![CDATA[" + conBusinessAddressCity + stopholder;
+                        subString = startholder + "<![CDATA[" + conBusinessAddressCity + "]]>" + stopholder;
                         contactXMLstring = contactXMLstring.Insert(intstartindex, subString);
                     }
                 }
@@ -236,7 +236,7 @@ namespace PSTConverterWizard
                         contactXMLstring = contactXMLstring.Remove(intstartindex, intendindex - intstartindex);
                         subString = string.Empty;
                         
-                        subString = startholder + "<![CDATA[" + conCompany + stopholder;
+                        subString = startholder + "<![CDATA[" + conCompany + "]]>" + stopholder;
                         contactXMLstring = contactXMLstring.Insert(intstartindex, subString);
                     }
                 }
@@ -260,7 +260,7 @@ namespace PSTConverterWizard
                         contactXMLstring = contactXMLstring.Remove(intstartindex, intendindex - intstartindex);
                         subString = string.Empty;
                         
-                        subString = startholder + "<![CDATA[" + conBusinessAddressCountry + stopholder;
+                        subString = startholder + "<![CDATA[" + conBusinessAddressCountry + "]]>" + stopholder;
                         contactXMLstring = contactXMLstring.Insert(intstartindex, subString);
                     }
                 }
@@ -287,7 +287,7 @@ namespace PSTConverterWizard
                         contactXMLstring = contactXMLstring.Remove(intstartindex, intendindex - intstartindex);
                         subString = string.Empty;
                         
-                        subString = startholder + "<![CDATA[" + conbusinessFax + stopholder;
+                        subString = startholder + "<![CDATA[" + conbusinessFax + "]]>" + stopholder;
                         contactXMLstring = contactXMLstring.Insert(intstartindex, subString);
                     }
                 }
@@ -311,7 +311,7 @@ namespace PSTConverterWizard
                         contactXMLstring = contactXMLstring.Remove(intstartindex, intendindex - intstartindex);
                         subString = string.Empty;
                         
-                        subString = startholder + "<![CDATA[" + condepartment + stopholder;
+                        subString = startholder + "<![CDATA[" + condepartment + "]]>" + stopholder;
                         contactXMLstring = contactXMLstring.Insert(intstartindex, subString);
                     }
                 }
@@ -337,7 +337,7 @@ namespace PSTConverterWizard
                         contactXMLstring = contactXMLstring.Remove(intstartindex, intendindex - intstartindex);
                         subString = string.Empty;
                         
-                        subString = startholder + "<![CDATA[" + conBusinessTelephoneNumber + stopholder;
+                        subString = startholder + "<![CDATA[" + conBusinessTelephoneNumber + "]]>" + stopholder;
                         contactXMLstring = contactXMLstring.Insert(intstartindex, subString);
                     }
                 }
@@ -361,7 +361,7 @@ namespace PSTConverterWizard
                         contactXMLstring = contactXMLstring.Remove(intstartindex, intendindex - intstartindex);
                         subString = string.Empty;
                         
-                        subString = startholder + "<![CDATA[" + conBusinessAddressState + stopholder;
+                        subString = startholder + "<![CDATA[" + conBusinessAddressState + "]]>" + stopholder;
                         contactXMLstring = contactXMLstring.Insert(intstartindex, subString);
                     }
                 }
@@ -385,7 +385,7 @@ namespace PSTConverterWizard
                         contactXMLstring = contactXMLstring.Remove(intstartindex, intendindex - intstartindex);
                         subString = string.Empty;
                         
-                        subString = startholder + "<![CDATA[" + conBusinessAddressStreet + stopholder;
+                        subString = startholder + "<![CDATA[" + conBusinessAddressStreet + "]]>" + stopholder;
                         contactXMLstring = contactXMLstring.Insert(intstartindex, subString);
                     }
                 }
@@ -409,7 +409,7 @@ namespace PSTConverterWizard
                         contactXMLstring = contactXMLstring.Remove(intstartindex, intendindex - intstartindex);
                         subString = string.Empty;
                         
-                        subString = startholder + "<![CDATA[" + contitle + stopholder;
+                        subString = startholder + "<![CDATA[" + contitle + "]]>" + stopholder;
                         contactXMLstring = contactXMLstring.Insert(intstartindex, subString);
                     }
                 }
@@ -476,7 +476,7 @@ namespace PSTConverterWizard
                         intendindex = intendindex + stopholder.Length;
                         contactXMLstring = contactXMLstring.Remove(intstartindex, intendindex - intstartindex);
                         subString = string.Empty;
-                        subString = startholder + "<![CDATA[" + congivenName + stopholder;
+                        subString = startholder + "<![CDATA[" + congivenName + "]]>" + stopholder;
                         contactXMLstring = contactXMLstring.Insert(intstartindex, subString);
                     }
                 }
@@ -502,7 +502,7 @@ namespace PSTConverterWizard
                         contactXMLstring = contactXMLstring.Remove(intstartindex, intendindex - intstartindex);
                         subString = string.Empty;
                         
-                        subString = startholder + "<![CDATA[" + conhomeFax + stopholder;
+                        subString = startholder + "<![CDATA[" + conhomeFax + "]]>" + stopholder;
                         contactXMLstring = contactXMLstring.Insert(intstartindex, subString);
                     }
                 }
@@ -526,7 +526,7 @@ namespace PSTConverterWizard
                         contactXMLstring = contactXMLstring.Remove(intstartindex, intendindex - intstartindex);
                         subString = string.Empty;
                         
-                        subString = startholder + "<![CDATA[" + conHomeTelephoneNumber + stopholder;
+                        subString = startholder + "<![CDATA[" + conHomeTelephoneNumber + "]]>" + stopholder;
                         contactXMLstring = contactXMLstring.Insert(intstartindex, subString);
                     }
                 }
@@ -552,7 +552,7 @@ namespace PSTConverterWizard
                         contactXMLstring = contactXMLstring.Remove(intstartindex, intendindex - intstartindex);
                         subString = string.Empty;
                         
-                        subString = startholder + "<![CDATA[" + consurname + stopholder;
+                        subString = startholder + "<![CDATA[" + consurname + "]]>" + stopholder;
                         contactXMLstring = contactXMLstring.Insert(intstartindex, subString);
                     }
                 }

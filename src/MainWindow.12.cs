@@ -208,7 +208,7 @@ namespace PSTConverterWizard
                     if (mapiMessage.BodyType == Aspose.Email.Mapi.BodyContentType.Html)
                         bodyHtml = mapiMessage.BodyHtml;
                     else
-                        bodyHtml = mapiMessage.Body;
+                        bodyHtml = System.Net.WebUtility.HtmlEncode(mapiMessage.Body);
 
                     bodyHtml = bodyHtml.Replace("<DIV", "<div");
                     bodyHtml = bodyHtml.Replace("<SPAN", "<span");
@@ -276,7 +276,7 @@ namespace PSTConverterWizard
                         strFromMail += "&nbsp; <BR>";
                     }
                     strFromMail += endComplexFrom;
-                    appendToEmailFileContent = appendToEmailFileContent.Insert(startPosition, strFromMail);
+                    appendToEmailFileContent = appendToEmailFileContent.Insert(startPosition, startComplexFrom + strFromMail);
                 }
                 catch
                 { }
@@ -304,7 +304,7 @@ namespace PSTConverterWizard
                         strToMail += "&nbsp; <BR>";
                     }
                     strToMail += endComplextTo;
-                    appendToEmailFileContent = appendToEmailFileContent.Insert(startPosition, strToMail);
+                    appendToEmailFileContent = appendToEmailFileContent.Insert(startPosition, startComplextTo + strToMail);
                 }
                 catch
                 { }
@@ -409,7 +409,10 @@ namespace PSTConverterWizard
                 System.IO.File.WriteAllBytes(strMessageFilePath, Encoding.UTF8.GetBytes(appendToEmailFileContent));
             }
             catch
-            { }
+            {
+                // A missing template or an unwritable file reaches the caller.
+                throw;
+            }
         }
 
         private static bool IsPathInsideFolder(string filePath, string folderPath)

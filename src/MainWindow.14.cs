@@ -742,10 +742,9 @@ namespace PSTConverterWizard
 											{
 												try
 												{
-													// The cleaned text is saved as ASCII and loaded
-													// again. Any character outside ASCII becomes '?' in
-													// this copy.
-													File.WriteAllBytes(tempFile, Encoding.ASCII.GetBytes(oldBody));
+													// The cleaned text is saved as UTF-8, the encoding
+													// it was decoded from, and loaded again.
+													File.WriteAllBytes(tempFile, Encoding.UTF8.GetBytes(oldBody));
 													msg = MailMessage.Load(tempFile);
 
 													// Only paths that exist at this point become
@@ -846,8 +845,12 @@ namespace PSTConverterWizard
 
 										string result = folderInfo_Write.AddMessage(msgmapi);
 									}
-									catch
+									catch (Exception ex)
 									{
+										// As when the file cannot be opened: the user is told, and
+										// the run stops instead of going on without the message.
+										IsCancelled = true;
+										TopMostMessageBox.Show(ex.Message, LicenseText);
 									}
 								}
 								else if (iSavingType == 1)
@@ -1050,13 +1053,14 @@ namespace PSTConverterWizard
 											break;
 										}
 										// A chunk the library could not parse is discarded, and
-										// the scan goes on to the next marker.
+										// the scan goes on to the next marker. The marker line
+										// already starts the next chunk, so it is not added again.
 										if (temporaryMessageReader != null)
 										{
 											temporaryMessageReader.Close();
 											File.Delete(currentTP);
 										}
-
+										continue;
 									}
 									catch
 									{
@@ -1099,9 +1103,16 @@ namespace PSTConverterWizard
 						}
 						catch
 						{
-							// One retry after a failed read. If the retry also fails, the
-							// exception goes to the outer catch and processing of this file ends.
-							msg = mboxReader.ReadNextMessage();
+							// One retry after a failed read. If the retry also fails, msg is set
+							// to null, so processing of this file ends and the file is closed below.
+							try
+							{
+								msg = mboxReader.ReadNextMessage();
+							}
+							catch
+							{
+								msg = null;
+							}
 						}
 					}
 				}

@@ -160,13 +160,11 @@ namespace PSTConverterWizard
                         email = email.Replace(StringResources.ReadString(29900), "");
                     }
                 }
-                else if (email.IndexOf(StringResources.ReadString(22528), 0) > 0)
+                else if (email.IndexOf(StringResources.ReadString(22528), 0) >= 0)
                 {
-                    // Second table. It runs only when the other marker is found at an index
-                    // greater than zero. A marker at the very start of the text returns 0, so it
-                    // does not count, and no replacement happens at all. The matching here is
-                    // case-sensitive and culture-sensitive, like the inner check of the first
-                    // table.
+                    // Second table. It runs when the other marker is found anywhere in the text,
+                    // at its very start too. The matching here is case-sensitive and
+                    // culture-sensitive, like the inner check of the first table.
                     email = email.Replace(StringResources.ReadString(31474), StringResources.ReadString(31471));
                     // Many targets in this table reuse the replacement resources of the first
                     // table, such as 30694 here and 30710 below. Both inputs therefore end up with

@@ -145,7 +145,7 @@ namespace PSTConverterWizard
                     if ((selectedMode == 20) || (selectedMode == 21))
                     {
                         PstFilePath = OUTPUTstr;
-                        FileStream myFile = File.Create(PstFilePath);
+                        File.Create(PstFilePath).Close();
                         PstFilePath = OUTPUTstr + StringResources.ReadString(20637);
 
                         Directory.CreateDirectory(PstFilePath);
@@ -249,7 +249,7 @@ namespace PSTConverterWizard
             // returned.
             try
             {
-                subject.Trim();
+                subject = subject.Trim();
                 subject = subject.Replace(':', '_');
                 subject = subject.Replace('*', '_');
                 subject = subject.Replace('?', '_');
@@ -305,6 +305,7 @@ namespace PSTConverterWizard
                     Subject = Subject.Replace('/', '_');
                     Subject = Subject.Replace('\t', '_');
                     Subject = Subject.Replace('\n', '_');
+                    Subject = System.Text.RegularExpressions.Regex.Replace(Subject, @"\p{Cc}", "_");
                 }
             }
             catch { }
@@ -382,14 +383,15 @@ namespace PSTConverterWizard
             }
             else if (CurrentPage == 5)
             {
-                // Hour and Min are joined with no separator, so 09:07 becomes "97".
+                // Hour and Min are joined with the same separator as in layout 4, so 1:17 and
+                // 11:07 give different names.
                 saveOptions = (Year + StringResources.ReadString(20649) + MonthName + StringResources.ReadString(20649) + Day + StringResources.ReadString(20649)
-                    + Hour + Min);
+                    + Hour + StringResources.ReadString(20646) + Min);
             }
             else if (CurrentPage == 6)
             {
                 saveOptions = (From + StringResources.ReadString(20646) + Year + StringResources.ReadString(20649) + MonthName + StringResources.ReadString(20649)
-                    + Day + StringResources.ReadString(20649) + Hour + Min);
+                    + Day + StringResources.ReadString(20649) + Hour + StringResources.ReadString(20646) + Min);
             }
             else if (CurrentPage == 7)
             {

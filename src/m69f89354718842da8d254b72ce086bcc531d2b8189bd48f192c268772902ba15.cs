@@ -4,39 +4,40 @@
  * bytes for each entry, and records where each header began. The second pass writes a central
  * directory record for each entry, pointing back to those recorded positions. The ZIP64 end
  * record, its locator and the classic end record then follow, built from the saved positions and
- * the entry count. Exceptions never leave the method.
+ * the entry count. A failure, such as a source file that cannot be read, stops the archive: the
+ * file is closed and the exception is passed on to the caller.
  */
 using System; using System.Collections.Generic; using System.Windows.Forms; using System.Diagnostics; using System.IO; using System.Text;
 using System.Globalization; using System.Threading; using System.Collections.Specialized; using System.Collections; using Aspose.Email.Mapi;
 using Aspose.Email.Exchange; using Aspose.Email; using Aspose.Email.Calendar;
 using System.Security;
 using System.Security.Cryptography;
-namespace PSTConverterWizard{ public partial class MainWindow:Form{ private void CreateZipArchive(string sourceFolder,string zipPath){ try{ List<long> entryOffsets=new List<long>();
+namespace PSTConverterWizard{ public partial class MainWindow:Form{ private void CreateZipArchive(string sourceFolder,string zipPath){ FileStream zipStream=null;try{ List<long> entryOffsets=new List<long>();
 // The search is recursive, so subfolders become their own entries. Both passes walk this same
 // array.
 string[] entries=Directory.GetFileSystemEntries(sourceFolder,EmbeddedResources.StringResources.ReadString(24884),SearchOption.AllDirectories);
 // File.Create truncates any existing file at zipPath. This fixed prefix opens every local header.
-FileStream zipStream=File.Create(zipPath);byte[] localHeaderSignature=new byte[]{0x50,0x4b,0x3,0x4,0x2d,0x0,0x0,0x8,0x0,0x0};
+zipStream=File.Create(zipPath);byte[] localHeaderSignature=new byte[]{0x50,0x4b,0x3,0x4,0x2d,0x0,0x0,0x8,0x0,0x0};
 // The name is made relative by dropping the folder and one more character. For example, with
 // sourceFolder C:\out and entry C:\out\a\b.txt, Remove(0, 7) leaves a\b.txt.
 foreach(string entry in entries){try{FileInfo info=new FileInfo(entry);string entryName=string.Empty;entryName=entry.Remove(0,sourceFolder.Length+1);
 // Both passes rewrite the name with the same resource strings, so a local header and its central
 // record carry identical names.
-entryName=entryName.Replace(EmbeddedResources.StringResources.ReadString(7414),EmbeddedResources.StringResources.ReadString(24887));if(info.Attributes==FileAttributes.Directory)entryName+=EmbeddedResources.StringResources.ReadString(24887);
+entryName=entryName.Replace(EmbeddedResources.StringResources.ReadString(7414),EmbeddedResources.StringResources.ReadString(24887));if((info.Attributes&FileAttributes.Directory)==FileAttributes.Directory)entryName+=EmbeddedResources.StringResources.ReadString(24887);
 // The position is taken before any header byte is written, so it is exactly where the central
 // record must point.
 long localHeaderOffset=(long)zipStream.Position;entryOffsets.Add(localHeaderOffset);zipStream.Write(localHeaderSignature,0,10);
 // Every entry gets the same fixed four-byte time and date, whatever the file's own times are.
 try{byte[] timeStamp=new byte[]{0x23,0x3e,0xa7,0x4c};zipStream.Write(timeStamp,0,4);
 }catch(Exception ex){MessageBox.Show(ex.Message);}
-// size stays 0 for directories and for files whose read fails, and the size fields below record
-// that 0.
-int size=0;try{if(info.Attributes!=FileAttributes.Directory){
+// size stays 0 for directories, and the size fields below record that 0. A file whose read fails
+// stops the archive.
+int size=0;try{if((info.Attributes&FileAttributes.Directory)!=FileAttributes.Directory){
 string filePath=entry;
 byte[] data=File.ReadAllBytes(filePath);uint crc=EmbeddedResources.Crc32.Compute(data);
 // The CRC is written least significant byte first, so 0x12345678 becomes 78 56 34 12.
 byte[] crcBytes=new byte[4];crcBytes[3]=(byte)(crc>>24&255);crcBytes[2]=(byte)(crc>>16&255);crcBytes[1]=(byte)(crc>>8&255);crcBytes[0]=(byte)(crc&255);zipStream.Write(crcBytes,0,4);size=data.Length;
-}else{byte[] emptyCrc=new byte[]{0x0,0x0,0x0,0x0};zipStream.Write(emptyCrc,0,4);}}catch{}
+}else{byte[] emptyCrc=new byte[]{0x0,0x0,0x0,0x0};zipStream.Write(emptyCrc,0,4);}}catch{throw;}
 // Both 32-bit size fields are set to all ones, so readers take the real sizes from the ZIP64 extra
 // field after the name.
 byte[] sizeMarkers=new byte[]{0xff,0xff,0xff,0xff,0xff,0xff,0xff,0xff};zipStream.Write(sizeMarkers,0,8);string name=entryName;
@@ -51,10 +52,10 @@ byte[] nameBytes=Encoding.UTF8.GetBytes(name);zipStream.Write(nameBytes,0,nameBy
 sizeBytes[3]=(byte)((size>>24)&0xff);sizeBytes[2]=(byte)((size>>16)&0xff);sizeBytes[1]=(byte)((size>>8)&0xff);sizeBytes[0]=(byte)(size&0xff);zipStream.Write(sizeBytes,0,4);
 // The same size fills both fields because the data is stored without compression. The file's bytes
 // then follow the header directly.
-byte[] zeroBytes=new byte[4];zipStream.Write(zeroBytes,0,4);zipStream.Write(sizeBytes,0,4);zipStream.Write(zeroBytes,0,4);if(info.Attributes!=FileAttributes.Directory){
+byte[] zeroBytes=new byte[4];zipStream.Write(zeroBytes,0,4);zipStream.Write(sizeBytes,0,4);zipStream.Write(zeroBytes,0,4);if((info.Attributes&FileAttributes.Directory)!=FileAttributes.Directory){
 string filePath=entry;
 byte[] data=File.ReadAllBytes(filePath);zipStream.Write(data,0,data.Length);
-}}catch{}}
+}}catch{throw;}}
 // The central directory starts where the last entry's data ended. Its start is kept for the end
 // records.
 long centralDirectoryStart=(long)zipStream.Position;byte[] centralHeaderSignature=new byte[]{0x50,0x4b,0x1,0x2,0x2d,0x0,0xa,0x0,0x0,0x8,0x0,0x0};int entryIndex=0;
@@ -63,15 +64,15 @@ long centralDirectoryStart=(long)zipStream.Position;byte[] centralHeaderSignatur
 foreach(string entry in entries){
 string entryPath=entry;
 try{FileInfo info=new FileInfo(entryPath);string entryName=string.Empty;entryName=entry.Remove(0,sourceFolder.Length+1);entryName=entryName.Replace(EmbeddedResources.StringResources.ReadString(7414),EmbeddedResources.StringResources.ReadString(24887));
-if(info.Attributes==FileAttributes.Directory)entryName+=EmbeddedResources.StringResources.ReadString(24887);
+if((info.Attributes&FileAttributes.Directory)==FileAttributes.Directory)entryName+=EmbeddedResources.StringResources.ReadString(24887);
 zipStream.Write(centralHeaderSignature,0,12);
 try{byte[] timeStamp=new byte[]{0x23,0x3e,0xa7,0x4c};zipStream.Write(timeStamp,0,4);
 }catch(Exception ex){MessageBox.Show(ex.Message);}
-int size=0;try{if(info.Attributes!=FileAttributes.Directory){
+int size=0;try{if((info.Attributes&FileAttributes.Directory)!=FileAttributes.Directory){
 string filePath=entryPath;
 byte[] data=File.ReadAllBytes(filePath);uint crc=EmbeddedResources.Crc32.Compute(data);
 byte[] crcBytes=new byte[4];crcBytes[3]=(byte)(crc>>24&255);crcBytes[2]=(byte)(crc>>16&255);crcBytes[1]=(byte)(crc>>8&255);crcBytes[0]=(byte)(crc&255);zipStream.Write(crcBytes,0,4);size=data.Length;
-}else{byte[] emptyCrc=new byte[]{0x0,0x0,0x0,0x0};zipStream.Write(emptyCrc,0,4);}}catch{}
+}else{byte[] emptyCrc=new byte[]{0x0,0x0,0x0,0x0};zipStream.Write(emptyCrc,0,4);}}catch{throw;}
 byte[] sizeMarkers=new byte[]{0xff,0xff,0xff,0xff,0xff,0xff,0xff,0xff};zipStream.Write(sizeMarkers,0,8);string name=entryName;
 // The extra length is 28: the 4-byte header, 16 bytes of sizes and an 8-byte offset.
 short nameLength=(short)Encoding.UTF8.GetByteCount(name);byte lengthLow=(byte)nameLength;zipStream.WriteByte(lengthLow);byte lengthHigh=(byte)(nameLength>>8);zipStream.WriteByte(lengthHigh);byte[] extraLength=new byte[]{0x1c,0x0};zipStream.Write(extraLength,0,2);
@@ -87,7 +88,7 @@ byte[] zeroBytes=new byte[4];zipStream.Write(zeroBytes,0,4);zipStream.Write(size
 byte[] offsetBytes=new byte[8];offsetBytes[7]=(byte)((long)(entryOffsets[entryIndex]>>56&255));offsetBytes[6]=(byte)((long)(entryOffsets[entryIndex]>>48&255));offsetBytes[5]=(byte)((long)(entryOffsets[entryIndex]>>40&255));
 offsetBytes[4]=(byte)((long)(entryOffsets[entryIndex]>>32&255));offsetBytes[3]=(byte)((long)(entryOffsets[entryIndex]>>24&255));offsetBytes[2]=(byte)((long)(entryOffsets[entryIndex]>>16&255));offsetBytes[1]=(byte)((long)(entryOffsets[entryIndex]>>8&255));
 offsetBytes[0]=(byte)((long)(entryOffsets[entryIndex]&255));zipStream.Write(offsetBytes,0,8);entryIndex++;
-}catch{}}
+}catch{throw;}}
 // zip64EndStart marks both the end of the central directory and the position the locator later
 // points to.
 long zip64EndStart=(long)zipStream.Position;byte[] zip64EndRecord=new byte[]{0x50,0x4b,0x6,0x6,0x2c,0x0,0x0,0x0,0x0,0x0,0x0,0x0,0x2d,0x0,0xa,0x0};try{zipStream.Write(zip64EndRecord,0,zip64EndRecord.Length);}catch{}
@@ -113,4 +114,4 @@ byte[] endSignature=new byte[]{0x50,0x4b,0x5,0x6};try{zipStream.Write(endSignatu
 // records. The two final zero bytes end the record.
 byte[] endRecord=new byte[]{0xff,0xff,0xff,0xff,0xff,0xff,0xff,0xff,0xff,0xff,0xff,0xff,0xff,0xff,0xff,0xff,0x0,0x0};try{zipStream.Write(endRecord,0,endRecord.Length);}catch{}
 // Close flushes the buffered bytes and releases the file.
-zipStream.Close();}catch{}}}}
+zipStream.Close();}catch{if(zipStream!=null)zipStream.Close();throw;}}}}

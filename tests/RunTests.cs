@@ -155,6 +155,17 @@ namespace PSTConverterWizard.Tests
                     Assert.Equal("one two three ", subjects);
                 }
                 Assert.Contains("\n>From here on", File.ReadAllText(copy));
+
+                // Two empty entries in a row: the read and its retry both fail. The file ends
+                // there; what was read before is written and the file is logged.
+                Wizard.Mbox(mbox, Wizard.Message("four"), "", "", Wizard.Message("five"));
+                window.ReadFolderStructure(4, null, output, mbox, "", null);
+
+                using (FileStream stream = File.OpenRead(copy))
+                using (MboxrdStorageReader reader = new MboxrdStorageReader(stream, false))
+                    Assert.Equal("four", reader.ReadNextMessage().Subject);
+                string[] log = File.ReadAllLines(window.Get<string>("DataDirectory") + StringResources.ReadString(6643));
+                Assert.Equal(2, log.Count(line => line == StringResources.ReadString(27928) + mbox));
             }
         }
     }
