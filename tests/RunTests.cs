@@ -37,12 +37,8 @@ namespace PSTConverterWizard.Tests
 
             Assert.Equal("Finish", window.Get<Button>("actionButton").Text);
             Thread worker = window.Get<Thread>("WorkerThread");
-            Wizard.Pump(() =>
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                    if (!(form is MainWindow)) form.BeginInvoke(new Action(form.Close));
-                return !worker.IsAlive;
-            });
+            using (Wizard.CloseDialogs())
+                Wizard.Pump(() => !worker.IsAlive);
             Assert.False(worker.IsAlive);
             string[] log = File.ReadAllLines(window.Get<string>("DataDirectory") + StringResources.ReadString(6643));
             Assert.StartsWith("Program started at ", log[1]);

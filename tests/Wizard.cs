@@ -65,7 +65,8 @@ namespace PSTConverterWizard.Tests
         }
 
         /// <summary>
-        /// Closes every other window the moment it opens (the refusal boxes), until disposed.
+        /// Closes every other window soon after it opens (refusal boxes, and the notices that a
+        /// run's thread shows), until disposed.
         /// </summary>
         public static IDisposable CloseDialogs()
         {
@@ -73,7 +74,7 @@ namespace PSTConverterWizard.Tests
             timer.Tick += delegate
             {
                 foreach (Form form in new System.Collections.Generic.List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
-                    if (!(form is MainWindow)) form.Close();
+                    if (!(form is MainWindow)) form.BeginInvoke(new Action(form.Close));
             };
             timer.Start();
             return timer;
