@@ -318,7 +318,7 @@ namespace PSTConverterWizard
             this.ForceUtf8CheckBox.Text = StringResources.ReadString(7639);
             this.ForceUtf8CheckBox.UseVisualStyleBackColor = true;
             this.ForceUtf8CheckBox.Visible = false;
-            this.ForceUtf8CheckBox.CheckedChanged += new System.EventHandler( this.OnPlaceholderEvent );
+            this.ForceUtf8CheckBox.CheckedChanged += new System.EventHandler( this.OnForceUtf8CheckedChanged );
             // 
             // PstOptionRadio
             // 
@@ -329,7 +329,7 @@ namespace PSTConverterWizard
             this.PstOptionRadio.TabIndex = 211;
             this.PstOptionRadio.Text = StringResources.ReadString(7739);
             this.PstOptionRadio.UseVisualStyleBackColor = true;
-            this.PstOptionRadio.CheckedChanged += new System.EventHandler( this.OnNoLimitRadioChanged );
+            this.PstOptionRadio.CheckedChanged += new System.EventHandler( this.OnPstOptionCheckedChanged );
             // 
             // MboxOptionRadio
             // 
@@ -342,7 +342,7 @@ namespace PSTConverterWizard
             this.MboxOptionRadio.TabStop = true;
             this.MboxOptionRadio.Text = StringResources.ReadString(7835);
             this.MboxOptionRadio.UseVisualStyleBackColor = true;
-            this.MboxOptionRadio.CheckedChanged += new System.EventHandler( this.OnLimitRadioChanged );
+            this.MboxOptionRadio.CheckedChanged += new System.EventHandler( this.OnMboxOptionCheckedChanged );
             // 
             // UseSslCheckBox
             // 
@@ -356,7 +356,7 @@ namespace PSTConverterWizard
             this.UseSslCheckBox.Text = StringResources.ReadString(7907);
             this.UseSslCheckBox.UseVisualStyleBackColor = true;
             this.UseSslCheckBox.Visible = false;
-            this.UseSslCheckBox.CheckedChanged += new System.EventHandler( this.OnSelectAllCheckedChanged );
+            this.UseSslCheckBox.CheckedChanged += new System.EventHandler( this.OnUseSslCheckedChanged );
             // 
             // AutoDetectCheckBox
             // 
@@ -370,7 +370,7 @@ namespace PSTConverterWizard
             this.AutoDetectCheckBox.Text = StringResources.ReadString(8011);
             this.AutoDetectCheckBox.UseVisualStyleBackColor = true;
             this.AutoDetectCheckBox.Visible = false;
-            this.AutoDetectCheckBox.CheckedChanged += new System.EventHandler( this.OnSelectFolderCheckedChanged );
+            this.AutoDetectCheckBox.CheckedChanged += new System.EventHandler( this.OnAutoDetectCheckedChanged );
             // 
             // FileCountLabel
             // 
@@ -412,7 +412,7 @@ namespace PSTConverterWizard
             this.SkipEmptyCheckBox.Text = StringResources.ReadString(8431);
             this.SkipEmptyCheckBox.UseVisualStyleBackColor = true;
             this.SkipEmptyCheckBox.Visible = false;
-            this.SkipEmptyCheckBox.CheckedChanged += new System.EventHandler( this.OnConfirmCheckChanged );
+            this.SkipEmptyCheckBox.CheckedChanged += new System.EventHandler( this.OnSkipEmptyCheckedChanged );
             // 
             // EncodingComboBox
             // 
@@ -876,7 +876,7 @@ namespace PSTConverterWizard
             this.cancelButton.Text = StringResources.ReadString(6532);
             this.cancelButton.UseVisualStyleBackColor = false;
             this.cancelButton.Visible = false;
-            this.cancelButton.Click += new System.EventHandler( this.OnConfirmClick );
+            this.cancelButton.Click += new System.EventHandler( this.OnStopScanClick );
             // 
             // ItemsLabel
             // 
@@ -926,7 +926,7 @@ namespace PSTConverterWizard
             this.ChooseFileButton.Text = StringResources.ReadString(11587);
             this.ChooseFileButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.ChooseFileButton.UseVisualStyleBackColor = true;
-            this.ChooseFileButton.Click += new System.EventHandler( this.OnBrowseClick );
+            this.ChooseFileButton.Click += new System.EventHandler( this.OnChooseFileClick );
             // 
             // SelectFolderButton
             // 
@@ -983,7 +983,7 @@ namespace PSTConverterWizard
             this.SplitFilesCheckBox.Text = StringResources.ReadString(11941);
             this.SplitFilesCheckBox.UseVisualStyleBackColor = true;
             this.SplitFilesCheckBox.Visible = false;
-            this.SplitFilesCheckBox.CheckedChanged += new System.EventHandler( this.OnIdleEvent );
+            this.SplitFilesCheckBox.CheckedChanged += new System.EventHandler( this.OnSplitFilesCheckedChanged );
             // 
             // SplitSizeLabel
             // 
@@ -1018,7 +1018,7 @@ namespace PSTConverterWizard
             this.FolderTree.Size = new System.Drawing.Size( 894, 441 );
             this.FolderTree.TabIndex = 24;
             this.FolderTree.AfterCheck += new System.Windows.Forms.TreeViewEventHandler( this.OnTreeAfterCheck );
-            this.FolderTree.BeforeExpand += new System.Windows.Forms.TreeViewCancelEventHandler( this.OnTreeViewBeforeSelect );
+            this.FolderTree.BeforeExpand += new System.Windows.Forms.TreeViewCancelEventHandler( this.OnTreeBeforeExpand );
             this.FolderTree.DrawNode += new System.Windows.Forms.DrawTreeNodeEventHandler( this.OnTreeDrawNode );
             this.FolderTree.AfterSelect += new System.Windows.Forms.TreeViewEventHandler( this.OnTreeAfterSelect );
             // 
@@ -1288,7 +1288,7 @@ namespace PSTConverterWizard
             this.BackButton.Text = StringResources.ReadString(13607);
             this.BackButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.BackButton.UseVisualStyleBackColor = false;
-            this.BackButton.Click += new System.EventHandler( this.OpenHelpLink );
+            this.BackButton.Click += new System.EventHandler( this.OpenPurchaseLink );
             // 
             // ProgressTab
             // 
@@ -1679,7 +1679,7 @@ namespace PSTConverterWizard
             // 
             // ExportWorker
             // 
-            this.ExportWorker.DoWork += new System.ComponentModel.DoWorkEventHandler( this.OnScanDoWork2 );
+            this.ExportWorker.DoWork += new System.ComponentModel.DoWorkEventHandler( this.OnExportDoWork );
             // 
             // ImportDialog
             // 
@@ -1736,10 +1736,10 @@ namespace PSTConverterWizard
             this.Text = StringResources.ReadString(13986);
             this.Activated += new System.EventHandler( this.HandleNoOpEvent );
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler( this.HandleFormClosing );
-            this.Load += new System.EventHandler( this.HandleFormLoad2 );
-            this.ResizeBegin += new System.EventHandler( this.HandleFormLoad );
-            this.ResizeEnd += new System.EventHandler( this.HandleFormResize );
-            this.SizeChanged += new System.EventHandler( this.HandleFormActivated );
+            this.Load += new System.EventHandler( this.HandleFormLoad );
+            this.ResizeBegin += new System.EventHandler( this.HandleFormResizeBegin );
+            this.ResizeEnd += new System.EventHandler( this.HandleFormResizeEnd );
+            this.SizeChanged += new System.EventHandler( this.HandleFormSizeChanged );
             this.mainTabs.ResumeLayout( false );
             this.ConvertTab.ResumeLayout( false );
             this.ConvertTab.PerformLayout();

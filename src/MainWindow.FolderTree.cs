@@ -53,14 +53,14 @@ namespace PSTConverterWizard
 
                 if (!this.IsMailboxLoaded)
                 {
-                    // Add1 runs on the UI thread and the new node is then read back from
+                    // AddTreeNode runs on the UI thread and the new node is then read back from
                     // SelectedTreeNode. Each Invoke must finish before that read, or the wrong
                     // parent is used.
-                    object TreeViewObj = this.FolderTree.Invoke(new Add(this.Add1), new object[] { null, Environment.MachineName, 21, 21 });
+                    object TreeViewObj = this.FolderTree.Invoke(new Add(this.AddTreeNode), new object[] { null, Environment.MachineName, 21, 21 });
 
                     TreeNode node = this.SelectedTreeNode;
 
-                    TreeViewObj = this.FolderTree.Invoke(new Add(this.Add1), new object[] { node, this.strSourceDirectory, 0, 0 });
+                    TreeViewObj = this.FolderTree.Invoke(new Add(this.AddTreeNode), new object[] { node, this.strSourceDirectory, 0, 0 });
 
                     node = this.SelectedTreeNode;
 
@@ -90,11 +90,11 @@ namespace PSTConverterWizard
                             strPath = (files[0].ToString()).Substring(0, ind1 + 1);
                             this.strSourceDirectory = (files[0].ToString()).Substring(0, ind1);
 
-                            object TreeViewObj = this.FolderTree.Invoke(new Add(this.Add1), new object[] { null, Environment.MachineName, 21, 21 });
+                            object TreeViewObj = this.FolderTree.Invoke(new Add(this.AddTreeNode), new object[] { null, Environment.MachineName, 21, 21 });
 
                             TreeNode node = this.SelectedTreeNode;
 
-                            TreeViewObj = this.FolderTree.Invoke(new Add(this.Add1), new object[] { node, this.strSourceDirectory, 0, 0 });
+                            TreeViewObj = this.FolderTree.Invoke(new Add(this.AddTreeNode), new object[] { node, this.strSourceDirectory, 0, 0 });
 
                             node = this.SelectedTreeNode;
 
@@ -122,7 +122,7 @@ namespace PSTConverterWizard
                                         strTentFile = strTentFile.Replace(StringResources.ReadString(29427), "");
                                 }
 
-                                TreeViewObj = this.FolderTree.Invoke(new Add(this.Add1), new object[] { node, strTentFile, 23, 23 });
+                                TreeViewObj = this.FolderTree.Invoke(new Add(this.AddTreeNode), new object[] { node, strTentFile, 23, 23 });
 
                                 TreeNode objchildNode = this.SelectedTreeNode;
 
@@ -132,7 +132,7 @@ namespace PSTConverterWizard
 
                                 if (scanned)
                                 {
-                                    this.Sorting_Node(objchildNode);
+                                    this.SortChildNodes(objchildNode);
                                     // The placeholder child makes the node expandable before its
                                     // contents are loaded. LoadSelectedFolder removes it when it
                                     // is the only child.
@@ -286,7 +286,7 @@ namespace PSTConverterWizard
             }
         }
 
-        private void OnScanDoWork2(object sender, DoWorkEventArgs e)
+        private void OnExportDoWork(object sender, DoWorkEventArgs e)
         {
             try
             {
@@ -297,7 +297,7 @@ namespace PSTConverterWizard
             }
         }
 
-        private void OnBrowseClick(object sender, EventArgs e)
+        private void OnChooseFileClick(object sender, EventArgs e)
         {
             try
             {
@@ -335,7 +335,7 @@ namespace PSTConverterWizard
             }
         }
 
-        private void OnConfirmClick(object sender, EventArgs e)
+        private void OnStopScanClick(object sender, EventArgs e)
         {
             string message = StringResources.ReadString(6541);
             MessageBoxButtons buttons = MessageBoxButtons.YesNo;
@@ -361,7 +361,7 @@ namespace PSTConverterWizard
                 this.DateFormatComboBox.Enabled = false;
         }
 
-        private void OnIdleEvent(object sender, EventArgs e)
+        private void OnSplitFilesCheckedChanged(object sender, EventArgs e)
         {
         }
 
@@ -500,7 +500,7 @@ namespace PSTConverterWizard
             {
                 this.actionButton.Text = StringResources.ReadString(6023);
                 // Modes 24, 25 and 26 with the box checked get the same button text that
-                // OnConfirmCheckChanged sets, so both paths agree.
+                // OnSkipEmptyCheckedChanged sets, so both paths agree.
                 if (((this.selectedMode == 24) || (this.selectedMode == 25) || (this.selectedMode == 26)) && (this.SkipEmptyCheckBox.Checked))
                 {
                     this.actionButton.Text = StringResources.ReadString(6096);
@@ -508,7 +508,7 @@ namespace PSTConverterWizard
             }
         }
 
-        private void OnConfirmCheckChanged(object sender, EventArgs e)
+        private void OnSkipEmptyCheckedChanged(object sender, EventArgs e)
         {
             if (this.SkipEmptyCheckBox.Checked)
                 this.actionButton.Text = StringResources.ReadString(6096);

@@ -257,7 +257,7 @@ namespace PSTConverterWizard
             }
         }
 
-        private void OnTreeViewBeforeSelect(object sender, TreeViewCancelEventArgs e)
+        private void OnTreeBeforeExpand(object sender, TreeViewCancelEventArgs e)
         {
             if (FolderTree.SelectedNode != e.Node)
             {
@@ -285,7 +285,7 @@ namespace PSTConverterWizard
         /// at least one of them checked. KeepHierarchyCheckBox is shown only while auto-detect is
         /// on.
         /// </summary>
-        private void OnSelectFolderCheckedChanged(object sender, EventArgs e)
+        private void OnAutoDetectCheckedChanged(object sender, EventArgs e)
         {
             if (AutoDetectCheckBox.Checked)
             {
@@ -298,7 +298,7 @@ namespace PSTConverterWizard
             }
         }
 
-        private void OnSelectAllCheckedChanged(object sender, EventArgs e)
+        private void OnUseSslCheckedChanged(object sender, EventArgs e)
         {
             if (UseSslCheckBox.Checked)
             {
@@ -314,11 +314,11 @@ namespace PSTConverterWizard
             }
         }
 
-        private void OnPlaceholderEvent(object sender, EventArgs e)
+        private void OnForceUtf8CheckedChanged(object sender, EventArgs e)
         {
         }
 
-        private void OnLimitRadioChanged(object sender, EventArgs e)
+        private void OnMboxOptionCheckedChanged(object sender, EventArgs e)
         {
             // The MBOX option turns on the UTF-8 box and shows it. The PST option below hides it
             // and clears it again.
@@ -330,7 +330,7 @@ namespace PSTConverterWizard
             }
         }
 
-        private void OnNoLimitRadioChanged(object sender, EventArgs e)
+        private void OnPstOptionCheckedChanged(object sender, EventArgs e)
         {
             if (PstOptionRadio.Checked)
             {
@@ -349,7 +349,7 @@ namespace PSTConverterWizard
             FolderTree.Nodes[0].Nodes[0].Expand();
         }
 
-        private static bool AcceptAnyCertificate(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
+        private static bool AcceptValidCertificate(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
         {
             // Accepts a server certificate only when there are no policy errors at all.
             return sslPolicyErrors == SslPolicyErrors.None;

@@ -295,17 +295,17 @@ namespace PSTConverterWizard
 
      
 
-        private void HandleFormLoad(object sender, EventArgs e)
+        private void HandleFormResizeBegin(object sender, EventArgs e)
         {
 
         }
 
-        private void HandleFormResize(object sender, EventArgs e)
+        private void HandleFormResizeEnd(object sender, EventArgs e)
         {
 
         }
 
-        private void HandleFormActivated(object sender, EventArgs e)
+        private void HandleFormSizeChanged(object sender, EventArgs e)
         {
 
         }
@@ -364,7 +364,7 @@ namespace PSTConverterWizard
             }
         }
 
-        private void OpenHelpLink(object sender, EventArgs e)
+        private void OpenPurchaseLink(object sender, EventArgs e)
         {
             Process.Start(new ProcessStartInfo("http://www.vendor.example/purchase/buy.aspx#generic"));
         }
@@ -373,7 +373,7 @@ namespace PSTConverterWizard
         /// Called through Invoke from the scanning thread. The node it creates is handed back
         /// through SelectedTreeNode, so callers must read that field right after Invoke returns.
         /// </summary>
-        public void Add1(TreeNode treeNodes, string strSource, int iImage, int yImage)
+        public void AddTreeNode(TreeNode treeNodes, string strSource, int iImage, int yImage)
         {
             ItemsLabel.Text = strSource + " is added to the tree view.";
 
@@ -434,7 +434,7 @@ namespace PSTConverterWizard
                             strFileName = dir.ToString().Substring(indexofBack + 1);
                         }
 
-                        FolderTree.Invoke(new Add(Add1), tvOutlook, strFileName, 23, 23);
+                        FolderTree.Invoke(new Add(AddTreeNode), tvOutlook, strFileName, 23, 23);
 
                         TreeNode fileNode = SelectedTreeNode;
                         bool ret = ScanMboxFile(fileNode, dir, true);
@@ -482,7 +482,7 @@ namespace PSTConverterWizard
                                 strFileName = dir.ToString().Substring(indexofBack + 1);
                             }
 
-                            FolderTree.Invoke(new Add(Add1), tvOutlook, strFileName, 23, 23);
+                            FolderTree.Invoke(new Add(AddTreeNode), tvOutlook, strFileName, 23, 23);
 
                             TreeNode fileNode = SelectedTreeNode;
                             bool ret = ScanMboxFile(fileNode, dir, true);
@@ -571,7 +571,7 @@ namespace PSTConverterWizard
                         if (bResult == true)
                         {
 
-                            FolderTree.Invoke(new Add(Add1), tvOutlook, strFolderName, 22, 22);
+                            FolderTree.Invoke(new Add(AddTreeNode), tvOutlook, strFolderName, 22, 22);
                             TreeNode folderNode = SelectedTreeNode;
                             // The recursion adds the folder's own files and subfolders under the
                             // new node.
@@ -651,7 +651,7 @@ namespace PSTConverterWizard
                     TreeNode tn = null;
                     if (!tvOutlook.Nodes.ContainsKey(lstr))
                     {
-                        FolderTree.Invoke(new Add(Add1), tvOutlook, lstr, ImgIndex, ImgIndex);
+                        FolderTree.Invoke(new Add(AddTreeNode), tvOutlook, lstr, ImgIndex, ImgIndex);
                         tn = SelectedTreeNode;
                         if (lstr == "- Mail Messages")
                         {

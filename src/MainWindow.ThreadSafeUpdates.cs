@@ -370,7 +370,7 @@ namespace PSTConverterWizard
         /// <summary>
         /// Orders the node's children by their text, on the thread that owns the tree.
         /// </summary>
-        private void Sorting_Node(TreeNode folderNode)
+        private void SortChildNodes(TreeNode folderNode)
         {
             try
             {
@@ -384,7 +384,7 @@ namespace PSTConverterWizard
                 }
                 else
                 {
-                    MainWindow.NodeHandler d = new MainWindow.NodeHandler(Sorting_Node);
+                    MainWindow.NodeHandler d = new MainWindow.NodeHandler(SortChildNodes);
                     object[] args = { folderNode };
                     object ret = this.Invoke(d, args);
                 }

@@ -366,7 +366,7 @@ namespace PSTConverterWizard
         /// <summary>
         /// Set certificate verification programatically
         /// </summary>
-        public static void BypassCertificateError()
+        public static void RegisterCertificateValidation()
         {
             // The callback delegate is created once and cached, so repeated calls reuse the same
             // instance. Each call still subscribes it again to the global ServicePointManager
@@ -381,13 +381,13 @@ namespace PSTConverterWizard
             return sslPolicyErrors == SslPolicyErrors.None;
         }
 
-        private void HandleFormLoad2(object sender, System.EventArgs e)
+        private void HandleFormLoad(object sender, System.EventArgs e)
         {
             // Installation settings load before the wizard is initialised. Certificate handling is
             // then set up process-wide.
             LoadInstallationSettings();
             SetDefaultOptions();
-            BypassCertificateError();
+            RegisterCertificateValidation();
         }
 	}
 }
