@@ -3,9 +3,9 @@
  * reloads a template from the installation folder on every call and replaces each known
  * placeholder element with the contact's value. It then writes the result to a target file,
  * creating the file for the first contact and appending for later ones, and each successful write
- * increments the shared ErrorCount field. FMove copies that accumulated file to a new destination
- * between an account start tag, which embeds the current ErrorCount, and its end tag, then deletes
- * the source. Because FMove reads ErrorCount at the moment it runs, the exports for a file have to
+ * increments the shared ContactCount field. FMove copies that accumulated file to a new destination
+ * between an account start tag, which embeds the current ContactCount, and its end tag, then deletes
+ * the source. Because FMove reads ContactCount at the moment it runs, the exports for a file have to
  * finish before it is wrapped.
  */
 using System;
@@ -45,10 +45,10 @@ namespace PSTConverterWizard
                     {
                         string strTempAccount = "<account xmlns=\"schema://Outlook.Today/MAPIStore\">";
                         // The header is the account start tag followed by the decimal text of
-                        // ErrorCount, a resource string and a newline. For example, a count of 7
+                        // ContactCount, a resource string and a newline. For example, a count of 7
                         // puts the character 7 directly after the closing angle bracket of the
                         // tag.
-                        strTempAccount = strTempAccount + ErrorCount + StringResources.ReadString(22316) + "\n";
+                        strTempAccount = strTempAccount + ContactCount + StringResources.ReadString(22316) + "\n";
                         // The header is encoded as UTF-8 with no byte order mark, the same
                         // encoding ExportContact uses when it creates the file being copied.
                         writer.Write(System.Text.Encoding.UTF8.GetBytes(strTempAccount));
@@ -93,7 +93,7 @@ namespace PSTConverterWizard
         {
 
             // This outer catch also swallows a failed template read. In that case nothing is
-            // written and ErrorCount does not change.
+            // written and ContactCount does not change.
             try
             {
                 //Read xml from the default xml location    
@@ -571,17 +571,17 @@ namespace PSTConverterWizard
                         // WriteAllBytes with UTF-8 bytes writes no byte order mark, so appended
                         // fragments and the FMove header join without stray marker bytes.
                         File.WriteAllBytes(sXmlFilePath, System.Text.Encoding.UTF8.GetBytes(contactXMLstring));
-                        // ErrorCount is incremented only after a write returns. A failed write is
+                        // ContactCount is incremented only after a write returns. A failed write is
                         // swallowed by the catch without being counted, and FMove later writes
                         // this count into the account header.
-                        ErrorCount++;
+                        ContactCount++;
                     }
                     else
                     {
                         // AppendAllText writes UTF-8 by default, which keeps appended contacts in
                         // the same encoding as the first one.
                         File.AppendAllText(sXmlFilePath, contactXMLstring);
-                        ErrorCount++;
+                        ContactCount++;
                     }
                 }
                 catch

@@ -242,7 +242,7 @@ namespace PSTConverterWizard
                 if (!interval)
                 {
                     this.cancelButton.Visible = false;
-                    this.IsSplitting = false;
+                    this.IsScanCancelled = false;
                     this.OptionsGroup.Visible = false;
 
                     // The tree is sorted before the first node is chosen, so Nodes[0] is the first
@@ -342,15 +342,15 @@ namespace PSTConverterWizard
             DialogResult result = MessageBox.Show(message, this.LicenseText, buttons, MessageBoxIcon.Question);
 
             if (result == DialogResult.Yes)
-                this.IsSplitting = true;
+                this.IsScanCancelled = true;
             else
-                this.IsSplitting = false;
+                this.IsScanCancelled = false;
         }
 
         private void OnLimitIndexChanged(object sender, EventArgs e)
         {
             // Stores the raw combo index, which is -1 when nothing is selected.
-            this.ProcessedCount = this.DateFormatComboBox.SelectedIndex;
+            this.PstSizeLimitIndex = this.DateFormatComboBox.SelectedIndex;
         }
 
         private void OnLimitCheckChanged(object sender, EventArgs e)
@@ -376,7 +376,7 @@ namespace PSTConverterWizard
 
         private void OnFormatIndexChanged(object sender, EventArgs e)
         {
-            this.MessageIndex = this.EncodingComboBox.SelectedIndex;
+            this.LanguageIndex = this.EncodingComboBox.SelectedIndex;
         }
 
         private void OnFormatCheckChanged(object sender, EventArgs e)
@@ -474,7 +474,7 @@ namespace PSTConverterWizard
             this.progressBar.Visible = false;
             this.ProgressLabel.Visible = false;
             this.ProgressLabel.Text = "";
-            this.SenderFilter = StringResources.ReadString(7048);
+            this.OutputKind = StringResources.ReadString(7048);
             this.FolderComboBox.Enabled = false;
             this.FolderComboBox.Visible = false;
             this.folderLabel.Visible = false;
@@ -518,7 +518,7 @@ namespace PSTConverterWizard
 
         private void OnSourceIndexChanged(object sender, EventArgs e)
         {
-            this.MessageIndex = this.EncodingComboBox.SelectedIndex;
+            this.LanguageIndex = this.EncodingComboBox.SelectedIndex;
         }
 
         private void OnTreeAfterSelect(object sender, TreeViewEventArgs e)

@@ -131,7 +131,7 @@ namespace PSTConverterWizard
                         }
                         while (msg != null)
                         {
-                            if (IsSplitting) break;
+                            if (IsScanCancelled) break;
 
                             try
                             {
@@ -230,8 +230,8 @@ namespace PSTConverterWizard
                         ((IDisposable)reader1).Dispose();
 
                         // root is taken out of TreeNodeList only when the scan ran to the end.
-                        // After a split interruption it stays listed.
-                        if (!IsSplitting && !blnSingle)
+                        // After a stopped scan it stays listed.
+                        if (!IsScanCancelled && !blnSingle)
                         {
                             for (int i = 0; i < TreeNodeList.Count; i++)
                             {

@@ -47,7 +47,7 @@ namespace PSTConverterWizard
                 // step until the user browses.
                 this.saveFileDialog.InitialDirectory = outputPathTextBox.Text; // Initialize save file dialog with the folder path
 
-                SenderFilter = StringResources.ReadString(15651);
+                OutputKind = StringResources.ReadString(15651);
                 this.saveFileDialog.Filter = StringResources.ReadString(15261);
 
                 // Default save path
@@ -164,7 +164,7 @@ namespace PSTConverterWizard
                         KeepHierarchyCheckBox.Visible = true;
                     }
 
-                    SenderFilter = StringResources.ReadString(7048);
+                    OutputKind = StringResources.ReadString(7048);
                     SelectAllCheckBox.Visible = false;
                     FolderComboBox.Enabled = false; FolderComboBox.Visible = false; folderLabel.Visible = false;
 
@@ -224,7 +224,7 @@ namespace PSTConverterWizard
                     FolderComboBox.Enabled = false;
                     outputPathTextBox.Text = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                     this.saveFileDialog.InitialDirectory = outputPathTextBox.Text;
-                    SenderFilter = StringResources.ReadString(15651);
+                    OutputKind = StringResources.ReadString(15651);
 
                     // Default save path
                     string strTime = DateTime.Now.ToString(StringResources.ReadString(6672));
@@ -284,7 +284,7 @@ namespace PSTConverterWizard
                         {
                         }
 
-                        SenderFilter = StringResources.ReadString(7048);
+                        OutputKind = StringResources.ReadString(7048);
                         DirectoryInfo rootInfo = new DirectoryInfo(strProfileRoot);
                         string strProfilePath = string.Empty;
                         // Use the default profile named in the settings file only when the name
@@ -338,7 +338,7 @@ namespace PSTConverterWizard
                         // simply stays false and the output path stays empty.
                         if (Directory.Exists(strProfileRoot))
                         {
-                            SenderFilter = StringResources.ReadString(7048);
+                            OutputKind = StringResources.ReadString(7048);
                             strProfileRoot += StringResources.ReadString(16695);
                             // Both the root and its subfolder must exist before scanning is
                             // enabled.
@@ -368,7 +368,7 @@ namespace PSTConverterWizard
                                 outputPathTextBox.Text = strSourceDirectory.Substring(0, iSep);
                             else
                                 outputPathTextBox.Text = strSourceDirectory;
-                            SenderFilter = StringResources.ReadString(7048);
+                            OutputKind = StringResources.ReadString(7048);
                             browseButton.Enabled = false;
                         }
                         else
@@ -383,7 +383,7 @@ namespace PSTConverterWizard
                             else
                                 strOutput += string.Concat(StringResources.ReadString(16947), strTime);
                             outputPathTextBox.Text = strOutput;
-                            SenderFilter = StringResources.ReadString(7048);
+                            OutputKind = StringResources.ReadString(7048);
                         }
                     }
                 }
@@ -394,7 +394,7 @@ namespace PSTConverterWizard
         private void StoreComboSelection(object sender, EventArgs e)
         {
             // Get the selected index
-            CurrentPage = FolderComboBox.SelectedIndex;
+            FileNameLayout = FolderComboBox.SelectedIndex;
         }
     }
 }

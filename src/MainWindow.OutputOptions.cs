@@ -29,7 +29,7 @@ namespace PSTConverterWizard
                     //it's on the same thread, no need for Invoke
                     OptionsGroup.Visible = false;
                     cancelButton.Visible = false;
-                    IsSplitting = false;
+                    IsScanCancelled = false;
                     WorkerThread = null;
                     actionButton.Enabled = true;
                     progressBar.Visible = false;
@@ -61,7 +61,7 @@ namespace PSTConverterWizard
                     if ((selectedMode == 13) || (selectedMode == 14) || (selectedMode == 15) || (selectedMode == 24) || (selectedMode == 25) || (selectedMode == 26) || (selectedMode == 27) || (selectedMode == 28) || (selectedMode == 29) || (selectedMode == 30))
                     {
                         Client = null;
-                        SenderFilter = StringResources.ReadString(7048);
+                        OutputKind = StringResources.ReadString(7048);
                         FolderComboBox.Enabled = false;
                         FolderComboBox.Visible = false;
                         folderLabel.Visible = false;
@@ -85,10 +85,10 @@ namespace PSTConverterWizard
                     SplitFilesCheckBox.Enabled = true;
                     outputPathTextBox.Text = "";
 
-                    // The login flag and error count are cleared so the next run starts without
+                    // The login flag and contact count are cleared so the next run starts without
                     // carrying over state from this one.
                     IsLoggedIn = false;
-                    ErrorCount = 0;
+                    ContactCount = 0;
                 }
                 else
                 {
@@ -155,7 +155,7 @@ namespace PSTConverterWizard
                     {
                         DirectoryInfo di = Directory.CreateDirectory(OUTPUTstr);
                         outputPathTextBox.Text = OUTPUTstr;
-                        SenderFilter = StringResources.ReadString(7048);
+                        OutputKind = StringResources.ReadString(7048);
                     }
                     // For modes 20 and 21, SearchText follows the output directory that was just
                     // set.
@@ -175,7 +175,7 @@ namespace PSTConverterWizard
                     // The dialog's file name is put back to the generated default, so the next
                     // time it opens it suggests that name again.
                     saveFileDialog.FileName = pstname;
-                    SenderFilter = StringResources.ReadString(15651);
+                    OutputKind = StringResources.ReadString(15651);
                 }
             }
             else if (selectedMode == 17)
@@ -189,7 +189,7 @@ namespace PSTConverterWizard
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     outputPathTextBox.Text = saveFileDialog.FileName;
-                    SenderFilter = StringResources.ReadString(15651);
+                    OutputKind = StringResources.ReadString(15651);
                 }
             }
         }
@@ -205,7 +205,7 @@ namespace PSTConverterWizard
             try
             {
                 EncodingComboBox.SelectedIndex = 0;
-                CurrentPage = 0;
+                FileNameLayout = 0;
                 FolderComboBox.SelectedIndex = 0;
                 // The protocol combo index and selectedMode are both set to 6, so the UI and the
                 // mode start out in agreement.
@@ -216,7 +216,7 @@ namespace PSTConverterWizard
                 ForceUtf8CheckBox.Enabled = true;
                 outputPathTextBox.Text = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                 saveFileDialog.InitialDirectory = outputPathTextBox.Text;
-                SenderFilter = StringResources.ReadString(7048);
+                OutputKind = StringResources.ReadString(7048);
                 String day_time = DateTime.Now.ToString(StringResources.ReadString(6672));
                 String pstname = StringResources.ReadString(15664) + day_time;
                 saveFileDialog.FileName = pstname;
@@ -353,59 +353,59 @@ namespace PSTConverterWizard
                 Sec = message.Date.Second.ToString();
             }
             
-            // CurrentPage selects the naming layout from 0 to 9. Any other value returns an empty
+            // FileNameLayout selects the naming layout from 0 to 9. Any other value returns an empty
             // string. The separators come from resource strings 20646 and 20649.
-            if (CurrentPage == 0)
+            if (FileNameLayout == 0)
             {
                 saveOptions = (Subject
                     + StringResources.ReadString(20646) + Day + StringResources.ReadString(20649) + MonthName + StringResources.ReadString(20649) + Year);
             }
-            else if (CurrentPage == 1)
+            else if (FileNameLayout == 1)
             {
                 saveOptions = (From
                     + StringResources.ReadString(20646) + Subject + StringResources.ReadString(20646) + Year + StringResources.ReadString(20649) + MonthName + StringResources.ReadString(20649) + Day);
             }
-            else if (CurrentPage == 2)
+            else if (FileNameLayout == 2)
             {
                 saveOptions = (From
                     + StringResources.ReadString(20646) + Subject + StringResources.ReadString(20646) + Day + StringResources.ReadString(20649) + MonthName + StringResources.ReadString(20649) + Year);
             } 
-            else if (CurrentPage == 3)
+            else if (FileNameLayout == 3)
             {
                 saveOptions = (Day + StringResources.ReadString(20649) + MonthName + StringResources.ReadString(20649) + Year + StringResources.ReadString(20646)
                     + From + StringResources.ReadString(20646) + Subject);
             }
-            else if (CurrentPage == 4)
+            else if (FileNameLayout == 4)
             {
                 saveOptions = (Year + StringResources.ReadString(20649) + MonthName + StringResources.ReadString(20649) + Day + StringResources.ReadString(1640)
                     + Hour + StringResources.ReadString(20646) + Min + StringResources.ReadString(20646) + Sec + StringResources.ReadString(20646)
                     + From + StringResources.ReadString(20646) + Subject);
             }
-            else if (CurrentPage == 5)
+            else if (FileNameLayout == 5)
             {
                 // Hour and Min are joined with the same separator as in layout 4, so 1:17 and
                 // 11:07 give different names.
                 saveOptions = (Year + StringResources.ReadString(20649) + MonthName + StringResources.ReadString(20649) + Day + StringResources.ReadString(20649)
                     + Hour + StringResources.ReadString(20646) + Min);
             }
-            else if (CurrentPage == 6)
+            else if (FileNameLayout == 6)
             {
                 saveOptions = (From + StringResources.ReadString(20646) + Year + StringResources.ReadString(20649) + MonthName + StringResources.ReadString(20649)
                     + Day + StringResources.ReadString(20649) + Hour + StringResources.ReadString(20646) + Min);
             }
-            else if (CurrentPage == 7)
+            else if (FileNameLayout == 7)
             {
 
                 saveOptions = (MonthName + StringResources.ReadString(20649) + Day + StringResources.ReadString(20649) + Year + StringResources.ReadString(20646)
                     + Subject + StringResources.ReadString(20646) + From);
             }
-            else if (CurrentPage == 8)
+            else if (FileNameLayout == 8)
             {
 
                 saveOptions = (Year + StringResources.ReadString(20649) + MonthName + StringResources.ReadString(20649) + Day + StringResources.ReadString(20646)
                     + From + StringResources.ReadString(20646) + Subject);
             }
-            else if (CurrentPage == 9)
+            else if (FileNameLayout == 9)
             {
                 // Layout 9 names the file by the running message number alone, for example "42",
                 // and ignores subject, sender and date.

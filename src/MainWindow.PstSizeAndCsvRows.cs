@@ -31,7 +31,7 @@ namespace PSTConverterWizard
     {
         /// <summary>
         /// Shared state is read and changed here: UserName must name the storage file currently
-        /// being written, PstStorage is disposed and replaced, and RetryCount, IsConverting and
+        /// being written, PstStorage is disposed and replaced, and PstFileNumber, IsConverting and
         /// CurrentFolder are updated. Every exception is passed on to the caller, so a failed
         /// rollover does not leave it writing into the disposed storage.
         /// </summary>
@@ -52,19 +52,19 @@ namespace PSTConverterWizard
                 // defaults to 2GB
                 long param_pst_size_slot = 2147483648;
 
-                // ProcessedCount picks the limit: 0 gives 2 GiB, 1 gives 5 GiB, 2 gives 10 GiB,
+                // PstSizeLimitIndex picks the limit: 0 gives 2 GiB, 1 gives 5 GiB, 2 gives 10 GiB,
                 // and any other value keeps the 2 GiB default set above.
-                if (ProcessedCount == 0)
+                if (PstSizeLimitIndex == 0)
                 {
                     // 2GB = 2147483648
                     param_pst_size_slot = 2147483648;
                 }
-                else if (ProcessedCount == 1)
+                else if (PstSizeLimitIndex == 1)
                 {
                     // 5GB = 5368709120
                     param_pst_size_slot = 5368709120;
                 }
-                else if (ProcessedCount == 2)
+                else if (PstSizeLimitIndex == 2)
                 {
                     // 10GB = 10737418240
                     param_pst_size_slot = 10737418240;
@@ -77,9 +77,9 @@ namespace PSTConverterWizard
                     // Create a new File and overwrite the existing one
                     IsConverting = true;
 
-                    // RetryCount numbers the files, so the first rollover gives suffix 1, the next
+                    // PstFileNumber numbers the files, so the first rollover gives suffix 1, the next
                     // gives 2, and so on; it only ever goes up here.
-                    RetryCount = RetryCount + 1;
+                    PstFileNumber = PstFileNumber + 1;
 
                     // close pst writing
                     PstStorage.Dispose();
@@ -94,7 +94,7 @@ namespace PSTConverterWizard
                     // Appends a separator text, the file number and a closing text taken from
                     // StringResources. This name must differ from earlier ones, because
                     // PersonalStorage.Create is pointed at it as a fresh file.
-                    strNewPSTName = strNewPSTName + StringResources.ReadString(20646) + RetryCount.ToString() + StringResources.ReadString(15687);
+                    strNewPSTName = strNewPSTName + StringResources.ReadString(20646) + PstFileNumber.ToString() + StringResources.ReadString(15687);
                     // UserName must be updated before the next call, or the size check would keep
                     // measuring the old, already full file and roll over on every item.
                     UserName = strNewPSTName;
@@ -103,7 +103,7 @@ namespace PSTConverterWizard
                     PstStorage = PersonalStorage.Create(strNewPSTName, FileFormatVersion.Unicode);
 
                     // change name of pst file
-                    string PSTTitle = Password + StringResources.ReadString(20646) + RetryCount.ToString();
+                    string PSTTitle = Password + StringResources.ReadString(20646) + PstFileNumber.ToString();
                     // The store's display name is built from Password, the same separator text and
                     // the file number, so each split file shows a numbered name.
                     PstStorage.Store.ChangeDisplayName(PSTTitle);

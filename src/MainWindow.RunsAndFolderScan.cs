@@ -329,7 +329,7 @@ namespace PSTConverterWizard
                     else
                         outputPathTextBox.Text = strSourceDirectory;
 
-                    SenderFilter = "DocumentStructure";
+                    OutputKind = "DocumentStructure";
                     browseButton.Enabled = false;
                 }
                 else
@@ -343,7 +343,7 @@ namespace PSTConverterWizard
                     string desktoppath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                     desktoppath = desktoppath + @"\MBOXAttachmentExtractor-Output-" + DateAndTime;
                     outputPathTextBox.Text = desktoppath;
-                    SenderFilter = "DocumentStructure";
+                    OutputKind = "DocumentStructure";
                     browseButton.Enabled = true;
                 }
             }
@@ -415,9 +415,9 @@ namespace PSTConverterWizard
                 String[] givenFiles = Directory.GetFiles(strsDirectory, "*.*", SearchOption.TopDirectoryOnly);
                 for (int ctr = 0; ctr < givenFiles.Length; ctr++)
                 {
-                    // IsSplitting stops the scan of files at this level, but the subfolder pass
+                    // IsScanCancelled stops the scan of files at this level, but the subfolder pass
                     // below still runs.
-                    if (IsSplitting == true)
+                    if (IsScanCancelled == true)
                     {
                         break;
                     }

@@ -1,6 +1,6 @@
 /*
  * Fills seven step captions for the wizard from the embedded string resources, with the form's
- * MessageIndex deciding which set of resource keys is used. The caller owns the seven strings and
+ * LanguageIndex deciding which set of resource keys is used. The caller owns the seven strings and
  * passes them by reference. This method only overwrites them, so any caption a branch skips keeps
  * whatever the caller put there. Each caption is exactly one ReadString lookup, with no text built
  * or combined here.
@@ -14,14 +14,14 @@ namespace PSTConverterWizard
     {
         /// <summary>
         /// Because the parameters are ref, C# requires the caller to assign all seven before
-        /// calling. A MessageIndex outside 1 to 8, such as 0 or 9, matches no branch and leaves
+        /// calling. A LanguageIndex outside 1 to 8, such as 0 or 9, matches no branch and leaves
         /// every caption exactly as passed in.
         /// </summary>
         private void LoadStepCaptions(ref string cStatus0Msg, ref string cStatus1Msg, ref string cStatus2Msg, ref string cStatus3Msg, ref string cStatus4Msg, ref string cStatus5Msg, ref string cStatus6Msg)
         {
             // Only this branch sets cStatus4Msg. Screens 2 through 8 never touch it, so for those
             // screens it keeps the caller's value.
-            if (this.MessageIndex == 1)
+            if (this.LanguageIndex == 1)
             {
                 cStatus0Msg = StringResources.ReadString(20652);
                 cStatus1Msg = StringResources.ReadString(20687);
@@ -31,7 +31,7 @@ namespace PSTConverterWizard
                 cStatus5Msg = StringResources.ReadString(20781);
                 cStatus6Msg = StringResources.ReadString(20794);
             }
-            else if (this.MessageIndex == 2)
+            else if (this.LanguageIndex == 2)
             {
                 cStatus0Msg = StringResources.ReadString(20825);
                 cStatus1Msg = StringResources.ReadString(20862);
@@ -40,7 +40,7 @@ namespace PSTConverterWizard
                 cStatus5Msg = StringResources.ReadString(20947);
                 cStatus6Msg = StringResources.ReadString(20968);
             }
-            else if (this.MessageIndex == 3)
+            else if (this.LanguageIndex == 3)
             {
                 cStatus0Msg = StringResources.ReadString(20985);
                 cStatus1Msg = StringResources.ReadString(21020);
@@ -51,7 +51,7 @@ namespace PSTConverterWizard
                 cStatus5Msg = StringResources.ReadString(21083);
                 cStatus6Msg = StringResources.ReadString(21100);
             }
-            else if (this.MessageIndex == 4)
+            else if (this.LanguageIndex == 4)
             {
                 cStatus0Msg = StringResources.ReadString(21117);
                 cStatus1Msg = StringResources.ReadString(21158);
@@ -62,7 +62,7 @@ namespace PSTConverterWizard
                 cStatus5Msg = StringResources.ReadString(21247);
                 cStatus6Msg = StringResources.ReadString(21268);
             }
-            else if (this.MessageIndex == 5)
+            else if (this.LanguageIndex == 5)
             {
                 cStatus0Msg = StringResources.ReadString(21287);
                 cStatus1Msg = StringResources.ReadString(21310);
@@ -73,7 +73,7 @@ namespace PSTConverterWizard
                 // for cStatus5Msg, so screens 5 and 6 differ only in their first four captions.
                 cStatus6Msg = StringResources.ReadString(21349);
             }
-            else if (this.MessageIndex == 6)
+            else if (this.LanguageIndex == 6)
             {
                 cStatus0Msg = StringResources.ReadString(21368);
                 cStatus1Msg = StringResources.ReadString(21405);
@@ -82,7 +82,7 @@ namespace PSTConverterWizard
                 cStatus5Msg = StringResources.ReadString(21083);
                 cStatus6Msg = StringResources.ReadString(21349);
             }
-            else if (this.MessageIndex == 7)
+            else if (this.LanguageIndex == 7)
             {
                 cStatus0Msg = StringResources.ReadString(21444);
                 cStatus1Msg = StringResources.ReadString(21459);
@@ -91,7 +91,7 @@ namespace PSTConverterWizard
                 cStatus5Msg = StringResources.ReadString(21247);
                 cStatus6Msg = StringResources.ReadString(21532);
             }
-            else if (this.MessageIndex == 8)
+            else if (this.LanguageIndex == 8)
             {
                 // Screen 8 shares no keys with any other screen, so its captions can be edited on
                 // their own without affecting other screens.

@@ -49,7 +49,7 @@ namespace PSTConverterWizard
                 this.srcMboxFiles.Clear();
                 this.PendingFiles.Clear();
                 // The folder typed in OutputTextBox is recorded as the source directory. Later it
-                // is copied into SubjectFilter when the run starts.
+                // is copied into RunSourceDirectory when the run starts.
                 this.strSourceDirectory = OutputTextBox.Text;
                 this.ListSelectedPath = selectedPaths;
 
@@ -145,7 +145,7 @@ namespace PSTConverterWizard
                     }
                     else
                     {
-                        this.SubjectFilter = this.strSourceDirectory;
+                        this.RunSourceDirectory = this.strSourceDirectory;
                         // The progress bar maximum equals the number of distinct mailbox files. It
                         // is set before the empty check, so it can be left at zero.
                         this.progressBar.Maximum = this.srcMboxFiles.Count;
@@ -193,11 +193,11 @@ namespace PSTConverterWizard
                         ShowProgress(-1);
                         if (outputPathTextBox.Text.Trim() != string.Empty)
                         {
-                            // A worker is created and started only when SenderFilter holds the text
+                            // A worker is created and started only when OutputKind holds the text
                             // that SetDefaultOptions, ApplyModeLayout and ChooseOutputPath set.
                             // Otherwise nothing starts, the button label is unchanged, and the
                             // handler still returns without advancing the step.
-                            if (this.SenderFilter == StringResources.ReadString(7048))
+                            if (this.OutputKind == StringResources.ReadString(7048))
                             {
                                 // No output directory is created when selectedMode is 20.
                                 if (!Directory.Exists(outputPathTextBox.Text) && selectedMode != 20)
@@ -259,7 +259,7 @@ namespace PSTConverterWizard
             if (CurrentStep == 3)
             {
 
-                IsSplitting = false;
+                IsScanCancelled = false;
                 if (rootNode != null)
                     rootNode.Nodes.Clear();
                 if (FolderTree != null)

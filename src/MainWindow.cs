@@ -26,7 +26,7 @@ namespace PSTConverterWizard
     public partial class MainWindow : Form
     {
         #region Variable Declaration
-        private int MessageIndex = 0;
+        private int LanguageIndex = 0;
 
         private string DataDirectory = string.Empty;
         private bool IsEnabled = true;
@@ -42,7 +42,7 @@ namespace PSTConverterWizard
         private Aspose.Email.Clients.Imap.ImapClient ImapConnection;
         private System.Windows.Forms.TreeNode SelectedTreeNode;
 
-        private int ProcessedCount;
+        private int PstSizeLimitIndex;
         private Aspose.Email.Storage.Pst.FolderInfo CurrentFolder;
         private bool IsConverting;
 
@@ -52,7 +52,7 @@ namespace PSTConverterWizard
         private bool IsPaused = false;
         private bool IsExporting = false;
         private string CurrentFolderName = string.Empty;
-        private int ErrorCount = 0;
+        private int ContactCount = 0;
         private System.Random Rng = new System.Random();
         private bool IsLoggedIn = false;
         public string strInstallationPath = "";
@@ -71,7 +71,7 @@ namespace PSTConverterWizard
         private int ImportedCount = 0;
 
         private bool IsMailboxLoaded = false;
-        private int RetryCount = 0;
+        private int PstFileNumber = 0;
         private Aspose.Email.Storage.Pst.PersonalStorage PstStorage = null;
         private string PstFilePath = string.Empty;
 
@@ -80,10 +80,10 @@ namespace PSTConverterWizard
         private bool IsScanning = false;
         private string SearchText = string.Empty;
         private string ExportPrefix = string.Empty;
-        private string SubjectFilter = string.Empty;
-        private string SenderFilter = string.Empty;
+        private string RunSourceDirectory = string.Empty;
+        private string OutputKind = string.Empty;
 
-        private bool IsSplitting = false;
+        private bool IsScanCancelled = false;
         private string WindowTitle = string.Empty;
         private string RegistryPath = string.Empty;
         private string LicenseText = string.Empty;
@@ -124,7 +124,7 @@ namespace PSTConverterWizard
             set { ExchangeClient = value; }
         }
 
-        private int CurrentPage;
+        private int FileNameLayout;
         private int selectedMode;
         #endregion
 
