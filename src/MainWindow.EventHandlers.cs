@@ -32,17 +32,17 @@ namespace PSTConverterWizard
 		{
 			try
 			{
-				FolderSelectDialog fsd = new FolderSelectDialog();
+				FolderSelectDialog dialog = new FolderSelectDialog();
                 // ShowDialog takes the form's window handle as owner, and FolderInfos and the
                 // path fields below are updated only when it returns true.
-                if (fsd.ShowDialog(Handle))
+                if (dialog.ShowDialog(Handle))
 				{
                     FolderInfos.Clear();
-                    OutputTextBox.Text = fsd.FileName;
+                    OutputTextBox.Text = dialog.FileName;
                     // Clearing this flag means a mailbox loaded from the earlier folder is no
                     // longer treated as loaded.
                     IsMailboxLoaded = false;
-                    this.strSourceDirectory = fsd.FileName;   
+                    this.strSourceDirectory = dialog.FileName;   
 				}
 			}
 			catch (Exception)
@@ -235,7 +235,7 @@ namespace PSTConverterWizard
 
 		private void OnWebsiteLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			Process process = Process.Start(new ProcessStartInfo(StringResources.ReadString(15592)));
+			Process.Start(new ProcessStartInfo(StringResources.ReadString(15592)));
 		}
 
 		private void OnLicenseLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

@@ -38,7 +38,7 @@ namespace PSTConverterWizard
                 else
                 {
                     System.IO.Directory.Delete(strpath, true);
-                    DirectoryInfo di = System.IO.Directory.CreateDirectory(strpath);
+                    System.IO.Directory.CreateDirectory(strpath);
                 }
             }
             catch
@@ -56,11 +56,11 @@ namespace PSTConverterWizard
                     // AddTreeNode runs on the UI thread and the new node is then read back from
                     // SelectedTreeNode. Each Invoke must finish before that read, or the wrong
                     // parent is used.
-                    object TreeViewObj = this.FolderTree.Invoke(new Add(this.AddTreeNode), new object[] { null, Environment.MachineName, 21, 21 });
+                    this.FolderTree.Invoke(new Add(this.AddTreeNode), new object[] { null, Environment.MachineName, 21, 21 });
 
                     TreeNode node = this.SelectedTreeNode;
 
-                    TreeViewObj = this.FolderTree.Invoke(new Add(this.AddTreeNode), new object[] { node, this.strSourceDirectory, 0, 0 });
+                    this.FolderTree.Invoke(new Add(this.AddTreeNode), new object[] { node, this.strSourceDirectory, 0, 0 });
 
                     node = this.SelectedTreeNode;
 
@@ -81,35 +81,35 @@ namespace PSTConverterWizard
                         string strPath = string.Empty;
                         // The folder is taken from the first file only. Every file is shown under
                         // that one directory node, even if the files come from different folders.
-                        int ind1 = files[0].ToString().LastIndexOf(Path.DirectorySeparatorChar);
+                        int separatorIndex = files[0].LastIndexOf(Path.DirectorySeparatorChar);
 
                         // With no directory separator in the first path no nodes are added, but
                         // FolderFilter is still set and the tree is refreshed.
-                        if (ind1 != -1)
+                        if (separatorIndex != -1)
                         {
-                            strPath = (files[0].ToString()).Substring(0, ind1 + 1);
-                            this.strSourceDirectory = (files[0].ToString()).Substring(0, ind1);
+                            strPath = files[0].Substring(0, separatorIndex + 1);
+                            this.strSourceDirectory = files[0].Substring(0, separatorIndex);
 
-                            object TreeViewObj = this.FolderTree.Invoke(new Add(this.AddTreeNode), new object[] { null, Environment.MachineName, 21, 21 });
+                            this.FolderTree.Invoke(new Add(this.AddTreeNode), new object[] { null, Environment.MachineName, 21, 21 });
 
                             TreeNode node = this.SelectedTreeNode;
 
-                            TreeViewObj = this.FolderTree.Invoke(new Add(this.AddTreeNode), new object[] { node, this.strSourceDirectory, 0, 0 });
+                            this.FolderTree.Invoke(new Add(this.AddTreeNode), new object[] { node, this.strSourceDirectory, 0, 0 });
 
                             node = this.SelectedTreeNode;
 
-                            for (int index1 = 0; (index1 < total); index1++)
+                            for (int fileIndex = 0; (fileIndex < total); fileIndex++)
                             {
-                                strFile = files[index1];
+                                strFile = files[fileIndex];
 
                                 string strTentFile = string.Empty;
                                 // Only the part after the last directory separator is the node
                                 // text. Without one the text stays empty.
-                                int ind = strFile.ToString().LastIndexOf(Path.DirectorySeparatorChar);
+                                int ind = strFile.LastIndexOf(Path.DirectorySeparatorChar);
 
                                 if (ind != -1)
                                 {
-                                    strTentFile = (strFile.ToString()).Substring(ind + 1);
+                                    strTentFile = strFile.Substring(ind + 1);
                                 }
 
                                 // Names of five characters or fewer keep their full text. For
@@ -122,7 +122,7 @@ namespace PSTConverterWizard
                                         strTentFile = strTentFile.Replace(StringResources.ReadString(29427), "");
                                 }
 
-                                TreeViewObj = this.FolderTree.Invoke(new Add(this.AddTreeNode), new object[] { node, strTentFile, 23, 23 });
+                                this.FolderTree.Invoke(new Add(this.AddTreeNode), new object[] { node, strTentFile, 23, 23 });
 
                                 TreeNode objchildNode = this.SelectedTreeNode;
 
@@ -162,8 +162,6 @@ namespace PSTConverterWizard
             {
                 if (value.Length > 0)
                 {
-                    FolderInfoClass obj;
-
                     // The new node is always last in the collection, so nodes[Count - 1] is the
                     // node just added.
                     nodes.Add(ParentFolder, value);
@@ -219,9 +217,8 @@ namespace PSTConverterWizard
                     FolderInfoClass fileInfo = new FolderInfoClass();
                     fileInfo.FolderName = value;
                     fileInfo.Parent = folderInfo.RetrieveFullPath();
-                    obj = fileInfo;
 
-                    this.FolderInfos.Add(obj);
+                    this.FolderInfos.Add(fileInfo);
                 }
             }
             catch
@@ -237,9 +234,7 @@ namespace PSTConverterWizard
         {
             try
             {
-                bool interval = this.FolderTree.InvokeRequired;
-
-                if (!interval)
+                if (!this.FolderTree.InvokeRequired)
                 {
                     this.cancelButton.Visible = false;
                     this.IsScanCancelled = false;
@@ -272,13 +267,13 @@ namespace PSTConverterWizard
                         // With an empty tree the filter falls back to the source directory.
                         this.FolderFilter = this.strSourceDirectory;
                         this.FolderTree.ExpandAll();
-                        bool b = this.FolderTree.Focus();
+                        this.FolderTree.Focus();
                     }
                 }
                 else
                 {
                     MainWindow.CompleteHandler d = new CompleteHandler(this.RefreshTreeView);
-                    object tobj = this.Invoke(d);
+                    this.Invoke(d);
                 }
             }
             catch
@@ -320,10 +315,10 @@ namespace PSTConverterWizard
 
                     if (total > 0)
                     {
-                        int ind1 = files[0].ToString().LastIndexOf(Path.DirectorySeparatorChar);
-                        if (ind1 != -1)
+                        int separatorIndex = files[0].LastIndexOf(Path.DirectorySeparatorChar);
+                        if (separatorIndex != -1)
                         {
-                            string strPath = (files[0]).Substring(0, ind1);
+                            string strPath = files[0].Substring(0, separatorIndex);
                             this.OutputTextBox.Text = strPath;
                         }
                     }
@@ -434,10 +429,9 @@ namespace PSTConverterWizard
 
                         if (hexIndex != -1)
                         {
-                            int iIndex = hexIndex;
                             // Drops everything up to and including the first character of the
                             // marker, then removes the two resource tokens.
-                            strVal = strVal.Remove(0, (iIndex + 1));
+                            strVal = strVal.Remove(0, (hexIndex + 1));
                             strVal = (strVal.Replace(StringResources.ReadString(29593), "")).Replace(StringResources.ReadString(17065), "");
                         }
                     }
@@ -459,7 +453,7 @@ namespace PSTConverterWizard
             {
                 string message = StringResources.ReadString(29596);
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(message, this.LicenseText, buttons, MessageBoxIcon.Exclamation);
+                MessageBox.Show(message, this.LicenseText, buttons, MessageBoxIcon.Exclamation);
             }
             else
             {
@@ -494,9 +488,9 @@ namespace PSTConverterWizard
 
         private void OnTabSelected(object sender, EventArgs e)
         {
-            string _pinToIndex = this.mainTabs.SelectedTab.Text.Trim();
+            string selectedTabText = this.mainTabs.SelectedTab.Text.Trim();
 
-            if (_pinToIndex == StringResources.ReadString(6067))
+            if (selectedTabText == StringResources.ReadString(6067))
             {
                 this.actionButton.Text = StringResources.ReadString(6023);
                 // Modes 24, 25 and 26 with the box checked get the same button text that
@@ -645,17 +639,15 @@ namespace PSTConverterWizard
                     // TreeNodeList.
                     if ((index == -1 && flag && count <= 0) || btstatus)
                     {
-                        bool b1 = this.ScanMboxFile(this.FolderTree.SelectedNode, path, true);
+                        bool scanned = this.ScanMboxFile(this.FolderTree.SelectedNode, path, true);
 
-                        if (b1)
+                        if (scanned)
                         {
                             this.OptionsGroup.Visible = true;
                             this.cancelButton.Visible = true;
 
-                            TreeNode objathNode = this.FolderTree.SelectedNode;
-
                             al = new List<object>();
-                            al.Add(objathNode);
+                            al.Add(this.FolderTree.SelectedNode);
                             al.Add(path);
 
                             // The worker argument is a list of exactly the node followed by the

@@ -39,7 +39,7 @@ namespace PSTConverterWizard
                         if (!blnIsFolderExists)
                         {
                             // Create Directory
-                            System.IO.DirectoryInfo di = System.IO.Directory.CreateDirectory(strAttachmentsPath);
+                            System.IO.Directory.CreateDirectory(strAttachmentsPath);
                         }
 
                         try

@@ -31,11 +31,11 @@ namespace PSTConverterWizard
         /// <summary>
         /// Walks a slash-separated path one segment at a time, adding missing child nodes by key
         /// and recursing into the next level. For example, "a/b/c" yields a -&gt; b -&gt; c under
-        /// cnewNode, and existing nodes are reused rather than duplicated. A path with no slash
+        /// parentNode, and existing nodes are reused rather than duplicated. A path with no slash
         /// adds a single node. An empty segment, as from "a//b", becomes a node whose key and text
         /// are empty.
         /// </summary>
-        private void AddPathToTree(TreeNode cnewNode, string mailboxPath)
+        private void AddPathToTree(TreeNode parentNode, string mailboxPath)
         {
             // Tree nodes may only be touched on the thread that owns FolderTree, so calls from the
             // scan worker are marshalled back through Invoke.
@@ -52,28 +52,28 @@ namespace PSTConverterWizard
                             mailboxPath = mailboxPath.Remove(0, i + 1);
                             // Node keys equal the segment text, so ContainsKey and IndexOfKey find
                             // a folder added earlier from another header value.
-                            if (!cnewNode.Nodes.ContainsKey(tmpRoot))
+                            if (!parentNode.Nodes.ContainsKey(tmpRoot))
                             {
                                 // Image indexes 19 and 20 are the normal and selected images for
                                 // folder nodes.
-                                TreeNode newSubNode = cnewNode.Nodes.Add(tmpRoot, tmpRoot, 19, 20);
+                                TreeNode newSubNode = parentNode.Nodes.Add(tmpRoot, tmpRoot, 19, 20);
                                 AddPathToTree(newSubNode, mailboxPath);
                                 // The recursive call finishes the rest of the path, so the loop
                                 // ends here.
                                 break;
                             }
-                            int nodeIndex = cnewNode.Nodes.IndexOfKey(tmpRoot);
+                            int nodeIndex = parentNode.Nodes.IndexOfKey(tmpRoot);
                             if (nodeIndex != -1)
                             {
-                                AddPathToTree(cnewNode.Nodes[nodeIndex], mailboxPath);
+                                AddPathToTree(parentNode.Nodes[nodeIndex], mailboxPath);
                                 break;
                             }
                         }
                         else
                         {
-                            if (!cnewNode.Nodes.ContainsKey(mailboxPath))
+                            if (!parentNode.Nodes.ContainsKey(mailboxPath))
                             {
-                                TreeNode newSubNode = cnewNode.Nodes.Add(mailboxPath, mailboxPath, 19, 20);
+                                parentNode.Nodes.Add(mailboxPath, mailboxPath, 19, 20);
                             }
                             break;
                         }
@@ -84,9 +84,9 @@ namespace PSTConverterWizard
             else
             {
                 AddPathHandler CallAddTreeNodes = new AddPathHandler(AddPathToTree);
-                object[] args = new object[2] { cnewNode, mailboxPath };
+                object[] args = new object[2] { parentNode, mailboxPath };
                 // Invoke blocks until the UI thread has added the nodes.
-                object TN = Invoke(CallAddTreeNodes, args);
+                Invoke(CallAddTreeNodes, args);
             }
         }
 
@@ -111,8 +111,8 @@ namespace PSTConverterWizard
                     {
                         FileStream fileStreamInput = new FileStream(filePath, FileMode.Open, FileAccess.Read);
 
-                        MboxrdStorageReader reader1 = new MboxrdStorageReader(fileStreamInput, false);
-                        MailMessage msg = reader1.ReadNextMessage();
+                        MboxrdStorageReader reader = new MboxrdStorageReader(fileStreamInput, false);
+                        MailMessage msg = reader.ReadNextMessage();
                         // Keeps root in TreeNodeList only while a full scan runs. The same node is
                         // never listed twice.
                         if (!blnSingle)
@@ -205,7 +205,7 @@ namespace PSTConverterWizard
                                     if (nMessageCount == 0)
                                     {
                                         fileStreamInput.Close();
-                                        ((IDisposable)reader1).Dispose();
+                                        reader.Dispose();
                                         TreeNodeList.Remove(root);
                                         return false;
                                     }
@@ -215,11 +215,11 @@ namespace PSTConverterWizard
                                 // catch below sets msg to null, which ends the scan of this file.
                                 try
                                 {
-                                    msg = reader1.ReadNextMessage();
+                                    msg = reader.ReadNextMessage();
                                 }
                                 catch
                                 {
-                                    msg = reader1.ReadNextMessage();
+                                    msg = reader.ReadNextMessage();
                                 }
                             }
                             catch { msg = null; }
@@ -227,7 +227,7 @@ namespace PSTConverterWizard
                         ResetControlState();
                         fileStreamInput.Close();
 
-                        ((IDisposable)reader1).Dispose();
+                        reader.Dispose();
 
                         // root is taken out of TreeNodeList only when the scan ran to the end.
                         // After a stopped scan it stays listed.
@@ -274,8 +274,7 @@ namespace PSTConverterWizard
                 List<object> genericlist = e.Argument as List<object>;
                 TreeNode rootNode = (TreeNode)genericlist[0];
                 string fileName = (string)genericlist[1];
-                bool single;
-                single = ScanMboxFile(rootNode, fileName, false);
+                ScanMboxFile(rootNode, fileName, false);
             }
             catch { }
         }

@@ -136,25 +136,24 @@ namespace PSTConverterWizard
             {
                 if (FolderDialog.ShowDialog() == DialogResult.OK)
                 {
-                    DateTime date1 = DateTime.Now;
-                    String day_time = date1.ToString(StringResources.ReadString(6672));
-                    String OUTPUTstr = FolderDialog.SelectedPath;
-                    OUTPUTstr += (StringResources.ReadString(16947) + day_time);
+                    String day_time = DateTime.Now.ToString(StringResources.ReadString(6672));
+                    String outputFolder = FolderDialog.SelectedPath;
+                    outputFolder += (StringResources.ReadString(16947) + day_time);
                     // Modes 20 and 21 create a file at the timestamped path and then a directory
                     // at that path plus a suffix. The directory becomes the output path.
                     if ((selectedMode == 20) || (selectedMode == 21))
                     {
-                        PstFilePath = OUTPUTstr;
+                        PstFilePath = outputFolder;
                         File.Create(PstFilePath).Close();
-                        PstFilePath = OUTPUTstr + StringResources.ReadString(20637);
+                        PstFilePath = outputFolder + StringResources.ReadString(20637);
 
                         Directory.CreateDirectory(PstFilePath);
                         outputPathTextBox.Text = PstFilePath;
                     }
                     else
                     {
-                        DirectoryInfo di = Directory.CreateDirectory(OUTPUTstr);
-                        outputPathTextBox.Text = OUTPUTstr;
+                        Directory.CreateDirectory(outputFolder);
+                        outputPathTextBox.Text = outputFolder;
                         OutputKind = StringResources.ReadString(7048);
                     }
                     // For modes 20 and 21, SearchText follows the output directory that was just
@@ -165,8 +164,7 @@ namespace PSTConverterWizard
             }
             else if (selectedMode == 0)
             {
-                DateTime date1 = DateTime.Now;
-                String day_time = date1.ToString(StringResources.ReadString(6672));
+                String day_time = DateTime.Now.ToString(StringResources.ReadString(6672));
                 String pstname = StringResources.ReadString(15664) + day_time;
                 saveFileDialog.FileName = pstname;
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
@@ -180,8 +178,7 @@ namespace PSTConverterWizard
             }
             else if (selectedMode == 17)
             { 
-                DateTime date1 = DateTime.Now;
-                String day_time = date1.ToString(StringResources.ReadString(6672));
+                String day_time = DateTime.Now.ToString(StringResources.ReadString(6672));
                 String pstname = StringResources.ReadString(15664) + day_time;
                 saveFileDialog.FileName = pstname;
                 // Only mode 17 narrows the save dialog to a file-type filter.
@@ -276,7 +273,7 @@ namespace PSTConverterWizard
         /// <returns>String representing the name of the file after concatinating the corresponding options</returns>
         private String BuildMessageFileName(MapiMessage item, MailMessage message, int messageNo)
         {
-            String saveOptions = String.Empty;
+            String fileName = String.Empty;
             String Subject = String.Empty;
             String From = String.Empty;
             String Day = String.Empty;
@@ -357,27 +354,27 @@ namespace PSTConverterWizard
             // string. The separators come from resource strings 20646 and 20649.
             if (FileNameLayout == 0)
             {
-                saveOptions = (Subject
+                fileName = (Subject
                     + StringResources.ReadString(20646) + Day + StringResources.ReadString(20649) + MonthName + StringResources.ReadString(20649) + Year);
             }
             else if (FileNameLayout == 1)
             {
-                saveOptions = (From
+                fileName = (From
                     + StringResources.ReadString(20646) + Subject + StringResources.ReadString(20646) + Year + StringResources.ReadString(20649) + MonthName + StringResources.ReadString(20649) + Day);
             }
             else if (FileNameLayout == 2)
             {
-                saveOptions = (From
+                fileName = (From
                     + StringResources.ReadString(20646) + Subject + StringResources.ReadString(20646) + Day + StringResources.ReadString(20649) + MonthName + StringResources.ReadString(20649) + Year);
             } 
             else if (FileNameLayout == 3)
             {
-                saveOptions = (Day + StringResources.ReadString(20649) + MonthName + StringResources.ReadString(20649) + Year + StringResources.ReadString(20646)
+                fileName = (Day + StringResources.ReadString(20649) + MonthName + StringResources.ReadString(20649) + Year + StringResources.ReadString(20646)
                     + From + StringResources.ReadString(20646) + Subject);
             }
             else if (FileNameLayout == 4)
             {
-                saveOptions = (Year + StringResources.ReadString(20649) + MonthName + StringResources.ReadString(20649) + Day + StringResources.ReadString(1640)
+                fileName = (Year + StringResources.ReadString(20649) + MonthName + StringResources.ReadString(20649) + Day + StringResources.ReadString(1640)
                     + Hour + StringResources.ReadString(20646) + Min + StringResources.ReadString(20646) + Sec + StringResources.ReadString(20646)
                     + From + StringResources.ReadString(20646) + Subject);
             }
@@ -385,36 +382,36 @@ namespace PSTConverterWizard
             {
                 // Hour and Min are joined with the same separator as in layout 4, so 1:17 and
                 // 11:07 give different names.
-                saveOptions = (Year + StringResources.ReadString(20649) + MonthName + StringResources.ReadString(20649) + Day + StringResources.ReadString(20649)
+                fileName = (Year + StringResources.ReadString(20649) + MonthName + StringResources.ReadString(20649) + Day + StringResources.ReadString(20649)
                     + Hour + StringResources.ReadString(20646) + Min);
             }
             else if (FileNameLayout == 6)
             {
-                saveOptions = (From + StringResources.ReadString(20646) + Year + StringResources.ReadString(20649) + MonthName + StringResources.ReadString(20649)
+                fileName = (From + StringResources.ReadString(20646) + Year + StringResources.ReadString(20649) + MonthName + StringResources.ReadString(20649)
                     + Day + StringResources.ReadString(20649) + Hour + StringResources.ReadString(20646) + Min);
             }
             else if (FileNameLayout == 7)
             {
 
-                saveOptions = (MonthName + StringResources.ReadString(20649) + Day + StringResources.ReadString(20649) + Year + StringResources.ReadString(20646)
+                fileName = (MonthName + StringResources.ReadString(20649) + Day + StringResources.ReadString(20649) + Year + StringResources.ReadString(20646)
                     + Subject + StringResources.ReadString(20646) + From);
             }
             else if (FileNameLayout == 8)
             {
 
-                saveOptions = (Year + StringResources.ReadString(20649) + MonthName + StringResources.ReadString(20649) + Day + StringResources.ReadString(20646)
+                fileName = (Year + StringResources.ReadString(20649) + MonthName + StringResources.ReadString(20649) + Day + StringResources.ReadString(20646)
                     + From + StringResources.ReadString(20646) + Subject);
             }
             else if (FileNameLayout == 9)
             {
                 // Layout 9 names the file by the running message number alone, for example "42",
                 // and ignores subject, sender and date.
-                saveOptions = messageNo.ToString();
+                fileName = messageNo.ToString();
             }
             
             // The result is not passed through SanitizeFileName here. Only the subject and sender
             // had characters replaced, and the date parts are digits.
-            return saveOptions;
+            return fileName;
         }
     }
 }

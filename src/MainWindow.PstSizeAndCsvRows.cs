@@ -392,7 +392,7 @@ namespace PSTConverterWizard
                                 // Create output dir if not exists
                                 if (!Directory.Exists(attachSuffixPath))
                                 {
-                                    DirectoryInfo di = Directory.CreateDirectory(attachSuffixPath);
+                                    Directory.CreateDirectory(attachSuffixPath);
                                 }
 
                                 // save attachment in directory

@@ -60,13 +60,13 @@ namespace PSTConverterWizard
 				FileStream _fileWriteStreamToMboxFile = null;
 				string _readedLine = string.Empty;
 				string _messageContainer = strCurrentFolder;
-				String text1 = string.Empty;
+				String fileName = string.Empty;
 				int gap = strTreePath.LastIndexOf('\\');
 
 				if (gap != -1)
 				{
-					text1 = strTreePath.Substring(gap + 1);
-					String strTempFileName = text1;
+					fileName = strTreePath.Substring(gap + 1);
+					String strTempFileName = fileName;
 					if (strTempFileName.Length > 40)
 					{
 						// Keeps the last 40 characters of the file name for display. For example,
@@ -93,8 +93,8 @@ namespace PSTConverterWizard
 
 				int loadMessgesCount = 0;
 				string _eachLineOfMessages = string.Empty;
-				string trial_messsage_1 = string.Empty;
-				string currentTP = System.IO.Path.GetTempPath();
+				string messageText = string.Empty;
+				string tempMessagePath = System.IO.Path.GetTempPath();
 				bool _bIsReadLastBuildMessage = false;
 				StreamReader stringMboxFileReader = null;
 				FileStream temporaryMessageReader = null;
@@ -121,26 +121,26 @@ namespace PSTConverterWizard
 					if (stringMboxFileReader != null)
 					{
 						_eachLineOfMessages = string.Empty;
-						trial_messsage_1 = string.Empty;
-						currentTP = System.IO.Path.GetTempPath();
-						currentTP = currentTP + StringResources.ReadString(27031) + loadMessgesCount.ToString();
+						messageText = string.Empty;
+						tempMessagePath = System.IO.Path.GetTempPath();
+						tempMessagePath = tempMessagePath + StringResources.ReadString(27031) + loadMessgesCount.ToString();
 						while ((_eachLineOfMessages = stringMboxFileReader.ReadLine()) != null)
 						{
 							// A line that starts with either marker begins a new message, so the
 							// text gathered so far is one complete message.
 							if (_eachLineOfMessages.IndexOf(StringResources.ReadString(27036)) == 0 || _eachLineOfMessages.IndexOf(StringResources.ReadString(27047)) == 0)
 							{
-								if (trial_messsage_1.Length > 0)
+								if (messageText.Length > 0)
 								{
 									try
 									{
 										// The marker line that closed this message becomes the
 										// first line of the next one, so no line is lost between
 										// chunks.
-										File.WriteAllBytes(currentTP, Encoding.UTF8.GetBytes(trial_messsage_1));
-										trial_messsage_1 = _eachLineOfMessages;
-										trial_messsage_1 += StringResources.ReadString(27058);
-										temporaryMessageReader = new FileStream(currentTP, FileMode.Open, FileAccess.Read);
+										File.WriteAllBytes(tempMessagePath, Encoding.UTF8.GetBytes(messageText));
+										messageText = _eachLineOfMessages;
+										messageText += StringResources.ReadString(27058);
+										temporaryMessageReader = new FileStream(tempMessagePath, FileMode.Open, FileAccess.Read);
 										mboxReader = new MboxrdStorageReader(temporaryMessageReader, false);
 										msg = mboxReader.ReadNextMessage();
 										if (msg != null)
@@ -157,17 +157,17 @@ namespace PSTConverterWizard
 									break;
 								}
 							}
-							trial_messsage_1 += _eachLineOfMessages;
-							trial_messsage_1 += StringResources.ReadString(27058);
+							messageText += _eachLineOfMessages;
+							messageText += StringResources.ReadString(27058);
 						}
 						// Reached when the file ended before a second marker line, so the whole
 						// text is treated as a single message.
-						if (trial_messsage_1.Length > 0 && !_bIsReadLastBuildMessage)
+						if (messageText.Length > 0 && !_bIsReadLastBuildMessage)
 						{
-							currentTP = System.IO.Path.GetTempPath();
-							currentTP = currentTP + StringResources.ReadString(27031) + loadMessgesCount.ToString();
-							File.WriteAllBytes(currentTP, Encoding.UTF8.GetBytes(trial_messsage_1));
-							temporaryMessageReader = new FileStream(currentTP, FileMode.Open, FileAccess.Read);
+							tempMessagePath = System.IO.Path.GetTempPath();
+							tempMessagePath = tempMessagePath + StringResources.ReadString(27031) + loadMessgesCount.ToString();
+							File.WriteAllBytes(tempMessagePath, Encoding.UTF8.GetBytes(messageText));
+							temporaryMessageReader = new FileStream(tempMessagePath, FileMode.Open, FileAccess.Read);
 							mboxReader = new MboxrdStorageReader(temporaryMessageReader, false);
 							msg = mboxReader.ReadNextMessage();
 							if (msg != null)
@@ -180,23 +180,23 @@ namespace PSTConverterWizard
 				// Prepares the output once per file, for type 22 and for type 4 when a message
 				// exists. For type 4 the MBOX name includes a timestamp, so each run writes a new
 				// file.
-				if ((iSavingType == 22 || (iSavingType == 4 && msg != null)) ? true : false)
+				if (iSavingType == 22 || (iSavingType == 4 && msg != null))
 				{
-					text1 = string.Empty;
-					int num9 = folderPath.LastIndexOf('\\');
-					if (num9 != -1)
+					fileName = string.Empty;
+					int separatorIndex = folderPath.LastIndexOf('\\');
+					if (separatorIndex != -1)
 					{
-						text1 = folderPath.Substring(num9 + 1);
+						fileName = folderPath.Substring(separatorIndex + 1);
 					}
 					if (iSavingType == 22)
 					{
-						OpimExporter.WriteOPIM(folderPath + StringResources.ReadString(7414) + text1, OPIMType.MBox);
+						OpimExporter.WriteOPIM(folderPath + StringResources.ReadString(7414) + fileName, OPIMType.MBox);
 					}
 					else
 					{
 						string dt = DateTime.Now.ToString(StringResources.ReadString(27063));
-						text1 = StringResources.ReadString(15664) + dt + StringResources.ReadString(27096);
-						string path = folderPath + StringResources.ReadString(7414) + text1;
+						fileName = StringResources.ReadString(15664) + dt + StringResources.ReadString(27096);
+						string path = folderPath + StringResources.ReadString(7414) + fileName;
 						MboxWriter = new MboxrdStorageWriter(path, false);
 					}
 				}
@@ -454,7 +454,7 @@ namespace PSTConverterWizard
 															if (!Directory.Exists(folderPath + '\\' + folderName))
 															{
 																folderPath += '\\' + folderName;
-																DirectoryInfo directoryInfo = Directory.CreateDirectory(folderPath);
+																Directory.CreateDirectory(folderPath);
 															}
 															else
 															{
@@ -469,7 +469,7 @@ namespace PSTConverterWizard
 															if (!Directory.Exists(folderPath + '\\' + folderName))
 															{
 																folderPath += '\\' + folderName;
-																DirectoryInfo directoryInfo = Directory.CreateDirectory(folderPath);
+																Directory.CreateDirectory(folderPath);
 															}
 															else
 															{
@@ -479,22 +479,22 @@ namespace PSTConverterWizard
 														}
 													}
 
-													if ((iSavingType == 22 || (iSavingType == 4 && msg != null)) ? true : false)
+													if (iSavingType == 22 || (iSavingType == 4 && msg != null))
 													{
-														text1 = string.Empty;
-														int num9 = folderPath.LastIndexOf('\\');
-														if (num9 != -1)
+														fileName = string.Empty;
+														int separatorIndex = folderPath.LastIndexOf('\\');
+														if (separatorIndex != -1)
 														{
-															text1 = folderPath.Substring(num9 + 1);
+															fileName = folderPath.Substring(separatorIndex + 1);
 														}
 														if (iSavingType == 22)
 														{
-															OpimExporter.WriteOPIM(folderPath + StringResources.ReadString(7414) + text1, OPIMType.MBox);
+															OpimExporter.WriteOPIM(folderPath + StringResources.ReadString(7414) + fileName, OPIMType.MBox);
 														}
 														else
 														{
-															text1 = text1 + StringResources.ReadString(27096);
-															string path = folderPath + StringResources.ReadString(7414) + text1;
+															fileName = fileName + StringResources.ReadString(27096);
+															string path = folderPath + StringResources.ReadString(7414) + fileName;
 															// The MBOX output for a subfolder is named after
 															// that folder. An existing file is opened for
 															// append, so several messages mapped to the same
@@ -583,7 +583,7 @@ namespace PSTConverterWizard
 													int iBeforeQuoteIndex = oldBody.IndexOf(StringResources.ReadString(27402), 0);
 													if (iBeforeQuoteIndex == -1) break;
 													String sFilePath = String.Empty;
-													string s4 = String.Empty;
+													string quotedFileName = String.Empty;
 													// The file path sits between the first pair of
 													// double quotes after the marker. The marker through
 													// the closing quote is removed, so the loop ends
@@ -595,10 +595,10 @@ namespace PSTConverterWizard
 														sFilePath = oldBody.Substring(0, iAfterQuoteIndex);
 														sFilePath = sFilePath.Remove(0, iLeftQuoteIndex + 1);
 														int pathgap = sFilePath.LastIndexOf('\\');
-														s4 = sFilePath;
+														quotedFileName = sFilePath;
 														if (pathgap != -1)
 														{
-															s4 = s4.Remove(0, pathgap + 1);
+															quotedFileName = quotedFileName.Remove(0, pathgap + 1);
 
 														}
 														// If the quoted path does not exist, a file with the
@@ -607,19 +607,18 @@ namespace PSTConverterWizard
 														if (!File.Exists(sFilePath))
 														{
 															string temp = strTreePath;
-															string FullPath4 = strTreePath;
-															if (File.GetAttributes(FullPath4).HasFlag(FileAttributes.Directory))
+															if (File.GetAttributes(strTreePath).HasFlag(FileAttributes.Directory))
 															{
-																int lgap = temp.IndexOf('\\', FullPath4.Length + 1);
+																int lgap = temp.IndexOf('\\', strTreePath.Length + 1);
 																if (lgap == -1)
 																{
-																	lgap = temp.IndexOf('\\', FullPath4.Length);
+																	lgap = temp.IndexOf('\\', strTreePath.Length);
 																}
 																if (lgap != -1)
 																{
 																	temp = temp.Substring(0, lgap);
 																	String FilePath = temp + StringResources.ReadString(27764);
-																	FilePath += s4;
+																	FilePath += quotedFileName;
 																	if (File.Exists(FilePath))
 																	{
 																		sFilePath = FilePath;
@@ -633,7 +632,7 @@ namespace PSTConverterWizard
 																{
 																	temp = temp.Substring(0, lgap);
 																	String FilePath = temp + StringResources.ReadString(27764);
-																	FilePath += s4;
+																	FilePath += quotedFileName;
 																	if (File.Exists(FilePath))
 																	{
 																		sFilePath = FilePath;
@@ -644,11 +643,11 @@ namespace PSTConverterWizard
 																		if (lgap != -1)
 																		{
 																			temp = temp.Substring(0, lgap);
-																			String FilePath2 = temp + StringResources.ReadString(27796);
-																			FilePath2 += s4;
-																			if (File.Exists(FilePath2))
+																			String fallbackPath = temp + StringResources.ReadString(27796);
+																			fallbackPath += quotedFileName;
+																			if (File.Exists(fallbackPath))
 																			{
-																				sFilePath = FilePath2;
+																				sFilePath = fallbackPath;
 																			}
 																		}
 																	}
@@ -682,13 +681,12 @@ namespace PSTConverterWizard
 														sFilePath = oldBody.Substring(0, iAfterQuoteIndex);
 														sFilePath = sFilePath.Remove(0, iLeftQuoteIndex + 1);
 														string temp = strTreePath;
-														string FullPath4 = strTreePath;
-														if (File.GetAttributes(FullPath4).HasFlag(FileAttributes.Directory))
+														if (File.GetAttributes(strTreePath).HasFlag(FileAttributes.Directory))
 														{
-															PositionStart = temp.IndexOf('\\', FullPath4.Length + 1);
+															PositionStart = temp.IndexOf('\\', strTreePath.Length + 1);
 															if (PositionStart == -1)
 															{
-																PositionStart = temp.IndexOf('\\', FullPath4.Length);
+																PositionStart = temp.IndexOf('\\', strTreePath.Length);
 															}
 															if (PositionStart != -1)
 															{
@@ -721,11 +719,11 @@ namespace PSTConverterWizard
 																	if (PositionStart != -1)
 																	{
 																		temp = temp.Substring(0, PositionStart);
-																		String FilePath4 = temp + StringResources.ReadString(27846);
-																		FilePath4 += sFilePath;
-																		if (File.Exists(FilePath4))
+																		String fallbackPath = temp + StringResources.ReadString(27846);
+																		fallbackPath += sFilePath;
+																		if (File.Exists(fallbackPath))
 																		{
-																			sFilePath = FilePath4;
+																			sFilePath = fallbackPath;
 																			listBeforeQuote.Add(sFilePath);
 																		}
 																	}
@@ -826,7 +824,7 @@ namespace PSTConverterWizard
 								{
 								}
 
-								if ((iSavingType == 0) ? true : false)
+								if (iSavingType == 0)
 								{
 									try
 									{
@@ -894,37 +892,35 @@ namespace PSTConverterWizard
 									{
 										File.Delete(messageFilePath);
 									}
-									MsgSaveOptions save_option;
 									MsgSaveOptions mso = new MsgSaveOptions(MailMessageSaveType.OutlookMessageFormatUnicode);
 									mso.PreserveOriginalDates = true;
-									save_option = mso;
-									msgOld.Save(messageFilePath, save_option);
+									msgOld.Save(messageFilePath, mso);
 								}
 								else if (iSavingType == 3)
 								{
-									foreach (MapiAttachment attachment2 in msgmapi.Attachments)
+									foreach (MapiAttachment mapiAttachment in msgmapi.Attachments)
 									{
 										try
 										{
 											string attFilename = string.Empty;
-											if (attachment2.LongFileName != null)
+											if (mapiAttachment.LongFileName != null)
 											{
-												attFilename = attachment2.LongFileName;
+												attFilename = mapiAttachment.LongFileName;
 											}
-											else if (attachment2.DisplayName != null)
+											else if (mapiAttachment.DisplayName != null)
 											{
-												attFilename = attachment2.DisplayName;
+												attFilename = mapiAttachment.DisplayName;
 											}
-											else if (attachment2.FileName != null)
+											else if (mapiAttachment.FileName != null)
 											{
-												attFilename = attachment2.FileName;
+												attFilename = mapiAttachment.FileName;
 											}
 											attFilename = System.IO.Path.GetFileName(attFilename);
 
 											string attSavingFolder = folderPath;
 											if (!Directory.Exists(attSavingFolder))
 											{
-												DirectoryInfo directoryInfo = Directory.CreateDirectory(attSavingFolder);
+												Directory.CreateDirectory(attSavingFolder);
 											}
 											try
 											{
@@ -942,7 +938,7 @@ namespace PSTConverterWizard
 												}
 												if (!File.Exists(fileSavingPath))
 												{
-													attachment2.Save(fileSavingPath);
+													mapiAttachment.Save(fileSavingPath);
 													iAttachmentsInCurrentFolder++;
 													if (IsRegistryFound && iAttachmentsInCurrentFolder >= 20)
 														break;
@@ -984,7 +980,7 @@ namespace PSTConverterWizard
 
 								// In PST mode each message is saved for its first matching path
 								// only.
-								if ((PstOptionRadio.Checked == true) ? true : false)
+								if (PstOptionRadio.Checked == true)
 								{
 									break;
 								}
@@ -998,7 +994,7 @@ namespace PSTConverterWizard
 					// Recovery path: the temp copy of the current message is closed and deleted,
 					// and the next message is read from the text reader. The marker handling is
 					// the same as at the start.
-					if ((_bIsReadLastBuildMessage == true) ? true : false)
+					if (_bIsReadLastBuildMessage == true)
 					{
 						_bIsReadLastBuildMessage = false;
 						try
@@ -1006,7 +1002,7 @@ namespace PSTConverterWizard
 							if (temporaryMessageReader != null)
 							{
 								temporaryMessageReader.Close();
-								File.Delete(currentTP);
+								File.Delete(tempMessagePath);
 							}
 							mboxReader.Dispose();
 							mboxReader = null;
@@ -1019,8 +1015,8 @@ namespace PSTConverterWizard
 
 						bool tempMsg = false;
 						int iEachFileLinesCount = 0;
-						currentTP = System.IO.Path.GetTempPath();
-						currentTP = currentTP + StringResources.ReadString(27031) + loadMessgesCount.ToString();
+						tempMessagePath = System.IO.Path.GetTempPath();
+						tempMessagePath = tempMessagePath + StringResources.ReadString(27031) + loadMessgesCount.ToString();
 						while ((_eachLineOfMessages = stringMboxFileReader.ReadLine()) != null)
 						{
 							if (IsCancelled)
@@ -1037,14 +1033,14 @@ namespace PSTConverterWizard
 
 							if (_eachLineOfMessages.IndexOf(StringResources.ReadString(27036)) == 0 || _eachLineOfMessages.IndexOf(StringResources.ReadString(27047)) == 0)
 							{
-								if (trial_messsage_1.Length > 0)
+								if (messageText.Length > 0)
 								{
 									try
 									{
-										File.WriteAllBytes(currentTP, Encoding.UTF8.GetBytes(trial_messsage_1));
-										trial_messsage_1 = _eachLineOfMessages;
-										trial_messsage_1 += StringResources.ReadString(27058);
-										temporaryMessageReader = new FileStream(currentTP, FileMode.Open, FileAccess.Read);
+										File.WriteAllBytes(tempMessagePath, Encoding.UTF8.GetBytes(messageText));
+										messageText = _eachLineOfMessages;
+										messageText += StringResources.ReadString(27058);
+										temporaryMessageReader = new FileStream(tempMessagePath, FileMode.Open, FileAccess.Read);
 										mboxReader = new MboxrdStorageReader(temporaryMessageReader, false);
 										msg = mboxReader.ReadNextMessage();
 										if (msg != null)
@@ -1058,7 +1054,7 @@ namespace PSTConverterWizard
 										if (temporaryMessageReader != null)
 										{
 											temporaryMessageReader.Close();
-											File.Delete(currentTP);
+											File.Delete(tempMessagePath);
 										}
 										continue;
 									}
@@ -1067,20 +1063,20 @@ namespace PSTConverterWizard
 									}
 								}
 							}
-							trial_messsage_1 += _eachLineOfMessages;
-							trial_messsage_1 += StringResources.ReadString(27058);
+							messageText += _eachLineOfMessages;
+							messageText += StringResources.ReadString(27058);
 						}
 						SetBusyVisible(false);
 						// At the end of the file, the text still gathered is the last message.
 						// When nothing is left, the text reader is closed and msg is set to null,
 						// which ends the main loop.
-						if (_eachLineOfMessages == null && trial_messsage_1.Length > 0 && _bIsReadLastBuildMessage == false)
+						if (_eachLineOfMessages == null && messageText.Length > 0 && _bIsReadLastBuildMessage == false)
 						{
-							currentTP = System.IO.Path.GetTempPath();
-							currentTP = currentTP + StringResources.ReadString(27031) + loadMessgesCount.ToString();
-							File.WriteAllBytes(currentTP, Encoding.UTF8.GetBytes(trial_messsage_1));
-							trial_messsage_1 = string.Empty;
-							temporaryMessageReader = new FileStream(currentTP, FileMode.Open, FileAccess.Read);
+							tempMessagePath = System.IO.Path.GetTempPath();
+							tempMessagePath = tempMessagePath + StringResources.ReadString(27031) + loadMessgesCount.ToString();
+							File.WriteAllBytes(tempMessagePath, Encoding.UTF8.GetBytes(messageText));
+							messageText = string.Empty;
+							temporaryMessageReader = new FileStream(tempMessagePath, FileMode.Open, FileAccess.Read);
 							mboxReader = new MboxrdStorageReader(temporaryMessageReader, false);
 							msg = mboxReader.ReadNextMessage();
 							if (msg != null)
@@ -1088,7 +1084,7 @@ namespace PSTConverterWizard
 								_bIsReadLastBuildMessage = true;
 							}
 						}
-						else if (_eachLineOfMessages == null && trial_messsage_1.Length == 0)
+						else if (_eachLineOfMessages == null && messageText.Length == 0)
 						{
 							msg = null;
 							stringMboxFileReader.Close();

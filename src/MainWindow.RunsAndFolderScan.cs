@@ -49,7 +49,7 @@ namespace PSTConverterWizard
 
                         // CreateDirectory does nothing if the folder already exists, so a second
                         // run reuses the same folder without an error.
-                        DirectoryInfo dirInfo = System.IO.Directory.CreateDirectory(directory);
+                        System.IO.Directory.CreateDirectory(directory);
                     }
 
                     string stLogFile = directory + @"\" + singleMboxFile + @"_Log.txt";
@@ -65,7 +65,7 @@ namespace PSTConverterWizard
                 if (IsRegistryFound == true)
                 {
                     msg = StringResources.ReadString(28025);
-                    DialogResult registryResult = TopMostMessageBox.Show(msg, LicenseText);
+                    TopMostMessageBox.Show(msg, LicenseText);
                 }
 
                 if (IsCancelled == true)
@@ -98,7 +98,7 @@ namespace PSTConverterWizard
                 ResetControlState();
 
                 // The message box blocks, so Explorer opens only after the user dismisses it.
-                DialogResult dlgres = TopMostMessageBox.Show(msg, LicenseText);
+                TopMostMessageBox.Show(msg, LicenseText);
 
                 #region code to open redirect pdf
 
@@ -148,7 +148,7 @@ namespace PSTConverterWizard
                     }
 
                     string directory = outputPathTextBox.Text + @"\" + singleMboxFile;
-                    DirectoryInfo dirInfo = System.IO.Directory.CreateDirectory(directory);
+                    System.IO.Directory.CreateDirectory(directory);
 
                     ReadFolderStructure(3, null, directory, srcMboxFiles[loopIndex].ToString(), "", null);
                     loopIndex = loopIndex + 1;
@@ -158,7 +158,7 @@ namespace PSTConverterWizard
                 if (IsRegistryFound == true)
                 {
                     msg = StringResources.ReadString(28662);
-                    DialogResult registryResult = TopMostMessageBox.Show(msg, LicenseText);
+                    TopMostMessageBox.Show(msg, LicenseText);
                 }
 
                 if (IsCancelled == true)
@@ -194,12 +194,12 @@ namespace PSTConverterWizard
 
                 if (System.IO.Directory.Exists(outputDirectory))
                 {
-                    Process explorerProcess = Process.Start("explorer.exe", outputDirectory);
+                    Process.Start("explorer.exe", outputDirectory);
                 }
             }
             catch (Exception ex)
             {
-                DialogResult errorResult = System.Windows.Forms.MessageBox.Show(ex.Message);
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
         }
 
@@ -312,7 +312,7 @@ namespace PSTConverterWizard
 
         private void HandleOutputOptionChanged(object sender, EventArgs e)
         {
-            int format;
+            int separatorIndex;
 
             if (SelectAllCheckBox.Visible == true)
             {
@@ -321,10 +321,10 @@ namespace PSTConverterWizard
 
                     // With SelectAllCheckBox checked, output goes to the parent folder of the
                     // source, and the user cannot browse for another folder.
-                    format = strSourceDirectory.ToString().LastIndexOf(@"\");
-                    if (format != -1)
+                    separatorIndex = strSourceDirectory.LastIndexOf(@"\");
+                    if (separatorIndex != -1)
                     {
-                        outputPathTextBox.Text = strSourceDirectory.Substring(0, format);
+                        outputPathTextBox.Text = strSourceDirectory.Substring(0, separatorIndex);
                     }
                     else
                         outputPathTextBox.Text = strSourceDirectory;
@@ -359,7 +359,7 @@ namespace PSTConverterWizard
             {
                 Process theProcess = Process.Start(StringResources.ReadString(29214), RegistryPath);
                 theProcess.WaitForExit();
-                bool bRet = LoadInstallationSettings();
+                LoadInstallationSettings();
                 SetDefaultOptions();
             }
         }
@@ -384,7 +384,7 @@ namespace PSTConverterWizard
                 SelectedTreeNode = FolderTree.Nodes.Add(strSource, strSource, iImage, yImage);
                 FolderTree.SelectedNode = FolderTree.Nodes[0];
                 SelectedTreeNode.Checked = true;
-                bool m_hasFocus = FolderTree.Focus();
+                FolderTree.Focus();
             }
             else
             {
@@ -404,7 +404,7 @@ namespace PSTConverterWizard
         /// A subfolder that cannot be listed is skipped; any other exception ends the scan of that
         /// level silently.
         /// </summary>
-        private void ScanMailboxFolders(string strsDirectory, TreeNode tvOutlook)
+        private void ScanMailboxFolders(string strsDirectory, TreeNode parentNode)
         {
 
             try
@@ -428,13 +428,13 @@ namespace PSTConverterWizard
                     if (dir.ToLower().EndsWith(".eml") || dir.ToLower().EndsWith(".emlx") || dir.ToLower().EndsWith(".msg") || dir.ToLower().StartsWith(".eml"))
                     {
                         string strFileName = string.Empty;
-                        int indexofBack = dir.ToString().LastIndexOf(Path.DirectorySeparatorChar);
+                        int indexofBack = dir.LastIndexOf(Path.DirectorySeparatorChar);
                         if (indexofBack != -1)
                         {
-                            strFileName = dir.ToString().Substring(indexofBack + 1);
+                            strFileName = dir.Substring(indexofBack + 1);
                         }
 
-                        FolderTree.Invoke(new Add(AddTreeNode), tvOutlook, strFileName, 23, 23);
+                        FolderTree.Invoke(new Add(AddTreeNode), parentNode, strFileName, 23, 23);
 
                         TreeNode fileNode = SelectedTreeNode;
                         bool ret = ScanMboxFile(fileNode, dir, true);
@@ -447,7 +447,7 @@ namespace PSTConverterWizard
                     }
                     else
                     {
-                        bool bEMLELSE = false;
+                        bool looksLikeMail = false;
                         StreamReader reader = null;
 
                         try
@@ -462,7 +462,7 @@ namespace PSTConverterWizard
                                 // reader on that path.
                                 if (strLine.IndexOf("To: ") == 0 || strLine.IndexOf("From: ") == 0)
                                 {
-                                    bEMLELSE = true;
+                                    looksLikeMail = true;
                                 }
                                 // Close the reader
                                 reader.Close();
@@ -473,16 +473,16 @@ namespace PSTConverterWizard
                             if (reader != null)
                                 reader.Close();
                         }
-                        if (bEMLELSE == true)
+                        if (looksLikeMail == true)
                         {
                             string strFileName = string.Empty;
-                            int indexofBack = dir.ToString().LastIndexOf(Path.DirectorySeparatorChar);
+                            int indexofBack = dir.LastIndexOf(Path.DirectorySeparatorChar);
                             if (indexofBack != -1)
                             {
-                                strFileName = dir.ToString().Substring(indexofBack + 1);
+                                strFileName = dir.Substring(indexofBack + 1);
                             }
 
-                            FolderTree.Invoke(new Add(AddTreeNode), tvOutlook, strFileName, 23, 23);
+                            FolderTree.Invoke(new Add(AddTreeNode), parentNode, strFileName, 23, 23);
 
                             TreeNode fileNode = SelectedTreeNode;
                             bool ret = ScanMboxFile(fileNode, dir, true);
@@ -506,10 +506,10 @@ namespace PSTConverterWizard
                 {
                     dir = dirs[dirctr];
                     string strFolderName = string.Empty;
-                    int indexofBackSlash = dir.ToString().LastIndexOf(Path.DirectorySeparatorChar);
+                    int indexofBackSlash = dir.LastIndexOf(Path.DirectorySeparatorChar);
                     if (indexofBackSlash != -1)
                     {
-                        strFolderName = dir.ToString().Substring(indexofBackSlash + 1);
+                        strFolderName = dir.Substring(indexofBackSlash + 1);
                     }
                     // This is a recursive search of the whole subtree, used only to decide whether
                     // the folder deserves a node. Deep trees are therefore read again on each
@@ -528,27 +528,27 @@ namespace PSTConverterWizard
                         bool bResult = false;
                         for (int inctr = 0; inctr < insideFiles.Length; inctr++)
                         {
-                            string strFinalFliePathofSingleMbox = insideFiles[inctr];
-                            if (strFinalFliePathofSingleMbox.ToLower().EndsWith(".eml") || strFinalFliePathofSingleMbox.ToLower().EndsWith(".emlx") || strFinalFliePathofSingleMbox.ToLower().EndsWith(".msg") || strFinalFliePathofSingleMbox.ToLower().StartsWith(".eml"))
+                            string insideFile = insideFiles[inctr];
+                            if (insideFile.ToLower().EndsWith(".eml") || insideFile.ToLower().EndsWith(".emlx") || insideFile.ToLower().EndsWith(".msg") || insideFile.ToLower().StartsWith(".eml"))
                             {
                                 bResult = true;
                                 break;
                             }
                             else
                             {
-                                bool bEMLELSE = false;
+                                bool looksLikeMail = false;
                                  StreamReader reader = null;
 
                                 try
                                 {
                                     reader = null;
-                                    reader = new StreamReader(strFinalFliePathofSingleMbox);
+                                    reader = new StreamReader(insideFile);
                                     if (reader != null)
                                     {
                                         string strLine = reader.ReadLine();
                                         if (strLine.IndexOf("To: ") == 0 || strLine.IndexOf("From: ") == 0)
                                         {
-                                            bEMLELSE = true;
+                                            looksLikeMail = true;
                                         }
                                         // Close the reader
                                         reader.Close();
@@ -559,7 +559,7 @@ namespace PSTConverterWizard
                                     if (reader != null)
                                         reader.Close();
                                 }
-                                if (bEMLELSE == true)
+                                if (looksLikeMail == true)
                                 {
                                     bResult = true;
                                     break;
@@ -571,7 +571,7 @@ namespace PSTConverterWizard
                         if (bResult == true)
                         {
 
-                            FolderTree.Invoke(new Add(AddTreeNode), tvOutlook, strFolderName, 22, 22);
+                            FolderTree.Invoke(new Add(AddTreeNode), parentNode, strFolderName, 22, 22);
                             TreeNode folderNode = SelectedTreeNode;
                             // The recursion adds the folder's own files and subfolders under the
                             // new node.
@@ -590,9 +590,9 @@ namespace PSTConverterWizard
 
         /// <summary>
         /// Splits uniqueKey on '/' and adds one nested node per segment, reusing an existing child
-        /// with the same key. For example, "A/B" adds A under tvOutlook and B under A.
+        /// with the same key. For example, "A/B" adds A under parentNode and B under A.
         /// </summary>
-        private void AddPathNodes(string uniqueKey, TreeNode tvOutlook)
+        private void AddPathNodes(string uniqueKey, TreeNode parentNode)
         {
             try
             {
@@ -649,18 +649,18 @@ namespace PSTConverterWizard
                     }
 
                     TreeNode tn = null;
-                    if (!tvOutlook.Nodes.ContainsKey(lstr))
+                    if (!parentNode.Nodes.ContainsKey(lstr))
                     {
-                        FolderTree.Invoke(new Add(AddTreeNode), tvOutlook, lstr, ImgIndex, ImgIndex);
+                        FolderTree.Invoke(new Add(AddTreeNode), parentNode, lstr, ImgIndex, ImgIndex);
                         tn = SelectedTreeNode;
                         if (lstr == "- Mail Messages")
                         {
-                            CheckParentNode(tvOutlook);
+                            CheckParentNode(parentNode);
                         }
                     }
                     else
                     {
-                        tn = tvOutlook.Nodes[lstr];
+                        tn = parentNode.Nodes[lstr];
                     }
 
                     if (flg)

@@ -40,7 +40,7 @@ namespace PSTConverterWizard
                 {
                     MainWindow.ProgressTotalHandler d = new MainWindow.ProgressTotalHandler(RefreshResults);
                     object[] args = { iProgress };
-                    object ret = this.Invoke(d, args);
+                    this.Invoke(d, args);
                 }
                 else
                 {
@@ -295,7 +295,7 @@ namespace PSTConverterWizard
                 {
                     MainWindow.NodeCallback d = new MainWindow.NodeCallback(SetNodeIcon);
                     object[] args = { folderNode };
-                    object ret = this.Invoke(d, args);
+                    this.Invoke(d, args);
                 }
             }
             catch { }
@@ -316,7 +316,7 @@ namespace PSTConverterWizard
                 {
                     MainWindow.NodeHandler d = new MainWindow.NodeHandler(ExpandNode);
                     object[] args = { folderNode };
-                    object ret = this.Invoke(d, args);
+                    this.Invoke(d, args);
                 }
             }
             catch { }
@@ -340,7 +340,7 @@ namespace PSTConverterWizard
                 {
                     MainWindow.NodeHandler d = new MainWindow.NodeHandler(CheckChildNodes);
                     object[] args = { folderNode };
-                    object ret = this.Invoke(d, args);
+                    this.Invoke(d, args);
                 }
             }
             catch { }
@@ -361,7 +361,7 @@ namespace PSTConverterWizard
                 {
                     MainWindow.NodeHandler d = new MainWindow.NodeHandler(CheckParentNode);
                     object[] args = { folderNode };
-                    object ret = this.Invoke(d, args);
+                    this.Invoke(d, args);
                 }
             }
             catch { }
@@ -386,7 +386,7 @@ namespace PSTConverterWizard
                 {
                     MainWindow.NodeHandler d = new MainWindow.NodeHandler(SortChildNodes);
                     object[] args = { folderNode };
-                    object ret = this.Invoke(d, args);
+                    this.Invoke(d, args);
                 }
             }
             catch { }
@@ -415,7 +415,7 @@ namespace PSTConverterWizard
                 {
                     MainWindow.VisibilityHandler d = new MainWindow.VisibilityHandler(SetBusyVisible);
                     object[] args = { bVisible };
-                    object ret = this.Invoke(d, args);
+                    this.Invoke(d, args);
                 }
             }
             catch { }
@@ -438,7 +438,7 @@ namespace PSTConverterWizard
                 {
                     d = new MainWindow.TotalCountHandler(ShowProgress);
                     args = new object[] { iProgress };
-                    object ret = this.Invoke(d, args);
+                    this.Invoke(d, args);
                 }
                 else
                 {
@@ -571,7 +571,7 @@ namespace PSTConverterWizard
                 {
                     d = new MainWindow.CountHandler(ShowStatus);
                     args = new object[] { iProgress };
-                    object ret = this.Invoke(d, args);
+                    this.Invoke(d, args);
                 }
             }
             catch { }
@@ -584,7 +584,7 @@ namespace PSTConverterWizard
                 {
                     d = new MainWindow.CountHandler(ShowStatus);
                     args = new object[] { iProgress };
-                    object ret = this.Invoke(d, args);
+                    this.Invoke(d, args);
                 }
                 else
                 {
@@ -680,7 +680,7 @@ namespace PSTConverterWizard
                 {
                     MainWindow.PathHandler d = new MainWindow.PathHandler(SetInfoText);
                     object[] args = { strTextSearching };
-                    object ret = this.Invoke(d, args);
+                    this.Invoke(d, args);
                 }
             }
             catch { }

@@ -41,7 +41,7 @@ namespace PSTConverterWizard
                 {
                     string strMsg = "Please select exportable folder.";
                     MessageBoxButtons mesbut = MessageBoxButtons.OK;
-                    DialogResult mesres = MessageBox.Show(strMsg, LicenseText, mesbut, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(strMsg, LicenseText, mesbut, MessageBoxIcon.Exclamation);
                     return;
                 }
 
@@ -234,7 +234,7 @@ namespace PSTConverterWizard
                             // an arbitrary directory cannot be created. 
                             string strMsg = "Please enter virtual printer folder.";
                             MessageBoxButtons mesbut = MessageBoxButtons.OK;
-                            DialogResult mesres = MessageBox.Show(strMsg, LicenseText, mesbut, MessageBoxIcon.Exclamation);
+                            MessageBox.Show(strMsg, LicenseText, mesbut, MessageBoxIcon.Exclamation);
                             this.ResetControlState();
                             return;
                         }
@@ -314,12 +314,11 @@ namespace PSTConverterWizard
         private void BuildSourceTree()
         {
             rootNode = new TreeNode(Environment.MachineName, 0, 0);
-            TreeNode node = default(TreeNode);
-            node = new TreeNode(OutputTextBox.Text, 2, 2);
+            TreeNode node = new TreeNode(OutputTextBox.Text, 2, 2);
             node.Tag = OutputTextBox.Text;
             node.Text = OutputTextBox.Text;
-            TreeNode node1 = node.Nodes.Add("THIS FOLDER HAS MIME FILES");
-            int tmp = rootNode.Nodes.Add(node);
+            node.Nodes.Add("THIS FOLDER HAS MIME FILES");
+            rootNode.Nodes.Add(node);
             this.Invoke(new MethodInvoker(this.InitializeTree));
         }
 
@@ -336,13 +335,13 @@ namespace PSTConverterWizard
                 {
                     if (node.Checked)
                     {
-                        FileAttributes j = 0;
+                        FileAttributes attributes = 0;
                         // Attributes are read only for paths that exist as directories. Any other
                         // path keeps the value 0, so it counts as a non-directory and is added.
-                        if (Directory.Exists(node.FullPath)) { j = File.GetAttributes(node.FullPath); }
+                        if (Directory.Exists(node.FullPath)) { attributes = File.GetAttributes(node.FullPath); }
                         // Every path starts with the machine-name root node (FillTree); this
                         // removes that name and its separator, so the rest is a file path.
-                        if ((j & FileAttributes.Directory) != FileAttributes.Directory) { string s = Environment.MachineName + "\\"; string strFullPath = node.FullPath.Replace(s, ""); list.Add(strFullPath); }
+                        if ((attributes & FileAttributes.Directory) != FileAttributes.Directory) { string s = Environment.MachineName + "\\"; string strFullPath = node.FullPath.Replace(s, ""); list.Add(strFullPath); }
                     }
                     list.AddRange(CollectCheckedPaths(node.Nodes));
                 }
@@ -371,7 +370,7 @@ namespace PSTConverterWizard
             // The callback delegate is created once and cached, so repeated calls reuse the same
             // instance. Each call still subscribes it again to the global ServicePointManager
             // event.
-            if ((object)CertificateValidator == null) { CertificateValidator = new RemoteCertificateValidationCallback(ValidateServerCertificate); }
+            if (CertificateValidator == null) { CertificateValidator = new RemoteCertificateValidationCallback(ValidateServerCertificate); }
             ServicePointManager.ServerCertificateValidationCallback += CertificateValidator;
         }
 
