@@ -495,7 +495,7 @@ namespace PSTConverterWizard
                 this.actionButton.Text = StringResources.ReadString(6023);
                 // Modes 24, 25 and 26 with the box checked get the same button text that
                 // OnSkipEmptyCheckedChanged sets, so both paths agree.
-                if (((this.selectedMode == 24) || (this.selectedMode == 25) || (this.selectedMode == 26)) && (this.SkipEmptyCheckBox.Checked))
+                if (((this.selectedMode == (int)SaveOptions.ExtractAttachment) || (this.selectedMode == (int)SaveOptions.ConvertEmailsToFile) || (this.selectedMode == (int)SaveOptions.ExportContacts)) && (this.SkipEmptyCheckBox.Checked))
                 {
                     this.actionButton.Text = StringResources.ReadString(6096);
                 }

@@ -73,8 +73,8 @@ namespace PSTConverterWizard
 
                 // Server-based modes; they show account fields instead of a local path and reuse
                 // outputPathTextBox to hold only a timestamp.
-                if (selectedMode == 13 || selectedMode == 14 || selectedMode == 15 || selectedMode == 24 || selectedMode == 25
-                    || selectedMode == 26 || selectedMode == 27 || selectedMode == 28 || selectedMode == 29 || selectedMode == 30)
+                if (selectedMode == 13 || selectedMode == 14 || selectedMode == 15 || selectedMode == (int)SaveOptions.ExtractAttachment || selectedMode == (int)SaveOptions.ConvertEmailsToFile
+                    || selectedMode == (int)SaveOptions.ExportContacts || selectedMode == 27 || selectedMode == 28 || selectedMode == 29 || selectedMode == 30)
                 {
                     // Server based sources
                     if (selectedMode == 13)
@@ -91,7 +91,7 @@ namespace PSTConverterWizard
                         PasswordLabel.Text = StringResources.ReadString(15745);
                         KeepHierarchyCheckBox.Visible = true;
                     }
-                    else if (selectedMode == 24)
+                    else if (selectedMode == (int)SaveOptions.ExtractAttachment)
                     {
                         ProgressTab.Text = StringResources.ReadString(15790);
                         FileListGroup.Text = StringResources.ReadString(15821);
@@ -111,7 +111,7 @@ namespace PSTConverterWizard
                         AutoDetectCheckBox.Checked = true;
                         UseSslCheckBox.Checked = false;
                     }
-                    else if (selectedMode == 25)
+                    else if (selectedMode == (int)SaveOptions.ConvertEmailsToFile)
                     {
                         ProgressTab.Text = StringResources.ReadString(15790);
                         FileListGroup.Text = StringResources.ReadString(15821);
@@ -127,7 +127,7 @@ namespace PSTConverterWizard
                         AutoDetectCheckBox.Checked = true;
                         UseSslCheckBox.Checked = false;
                     }
-                    else if (selectedMode == 26)
+                    else if (selectedMode == (int)SaveOptions.ExportContacts)
                     {
                         ProgressTab.Text = StringResources.ReadString(15790);
                         FileListGroup.Text = StringResources.ReadString(15821);
@@ -169,7 +169,7 @@ namespace PSTConverterWizard
                     FolderComboBox.Enabled = false; FolderComboBox.Visible = false; folderLabel.Visible = false;
 
                     // Overwrite is offered for all server modes except 14, 24, 25 and 26.
-                    if (selectedMode == 14 || selectedMode == 24 || selectedMode == 25 || selectedMode == 26)
+                    if (selectedMode == 14 || selectedMode == (int)SaveOptions.ExtractAttachment || selectedMode == (int)SaveOptions.ConvertEmailsToFile || selectedMode == (int)SaveOptions.ExportContacts)
                         OverwriteCheckBox.Visible = false;
                     else
                         OverwriteCheckBox.Visible = true;
@@ -185,11 +185,11 @@ namespace PSTConverterWizard
 
                     // Modes 24, 25 and 26 enable SkipEmptyCheckBox; other server modes hide it
                     // through the reset and leave Enabled as it was.
-                    if (selectedMode == 24)
+                    if (selectedMode == (int)SaveOptions.ExtractAttachment)
                     {
                         SkipEmptyCheckBox.Enabled = true;
                     }
-                    else if (selectedMode == 25 || selectedMode == 26)
+                    else if (selectedMode == (int)SaveOptions.ConvertEmailsToFile || selectedMode == (int)SaveOptions.ExportContacts)
                     {
                         DestinationLabel.Visible = true;
                         DestinationLabel.Text = StringResources.ReadString(16311);

@@ -46,7 +46,7 @@ namespace PSTConverterWizard
                     ProtocolComboBox.Enabled = true;
                     // For modes 24 to 26, the action button text also depends on the skip-empty
                     // option.
-                    if ((selectedMode == 24) || (selectedMode == 25) || (selectedMode == 26))
+                    if ((selectedMode == (int)SaveOptions.ExtractAttachment) || (selectedMode == (int)SaveOptions.ConvertEmailsToFile) || (selectedMode == (int)SaveOptions.ExportContacts))
                     {
                         if (SkipEmptyCheckBox.Checked)
                         {
@@ -58,7 +58,7 @@ namespace PSTConverterWizard
                     folderLabel.Visible = false;
                     // These modes read from a mail server. The client is dropped and the
                     // server-login fields are shown again, so the next run has to connect afresh.
-                    if ((selectedMode == 13) || (selectedMode == 14) || (selectedMode == 15) || (selectedMode == 24) || (selectedMode == 25) || (selectedMode == 26) || (selectedMode == 27) || (selectedMode == 28) || (selectedMode == 29) || (selectedMode == 30))
+                    if ((selectedMode == 13) || (selectedMode == 14) || (selectedMode == 15) || (selectedMode == (int)SaveOptions.ExtractAttachment) || (selectedMode == (int)SaveOptions.ConvertEmailsToFile) || (selectedMode == (int)SaveOptions.ExportContacts) || (selectedMode == 27) || (selectedMode == 28) || (selectedMode == 29) || (selectedMode == 30))
                     {
                         Client = null;
                         OutputKind = StringResources.ReadString(7048);

@@ -68,11 +68,11 @@ namespace PSTConverterWizard
                             FileContextMenu.Items.Clear();
                             // Only modes 24, 25 and 26 change the column 1 header; any other mode
                             // keeps the header already shown.
-                            if (this.selectedMode == 24)
+                            if (this.selectedMode == (int)SaveOptions.ExtractAttachment)
                             {
                                 this.FileGrid.Columns[1].HeaderText = EmbeddedResources.StringResources.ReadString(17027);
                             }
-                            else if ((this.selectedMode == 25) || (this.selectedMode == 26))
+                            else if ((this.selectedMode == (int)SaveOptions.ConvertEmailsToFile) || (this.selectedMode == (int)SaveOptions.ExportContacts))
                             {
                                 this.FileGrid.Columns[1].HeaderText = EmbeddedResources.StringResources.ReadString(15448);
                             }

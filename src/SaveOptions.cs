@@ -1,8 +1,7 @@
 namespace PSTConverterWizard
 {
     /// <summary>
-    /// The wizard modes that ShowStep compares selectedMode with; elsewhere they are modes 24, 25
-    /// and 26.
+    /// The wizard modes 24, 25 and 26 that selectedMode is compared with.
     /// </summary>
     public enum SaveOptions
     {
