@@ -20,78 +20,74 @@ string[] entries=Directory.GetFileSystemEntries(sourceFolder,EmbeddedResources.S
 zipStream=File.Create(zipPath);byte[] localHeaderSignature=new byte[]{0x50,0x4b,0x3,0x4,0x2d,0x0,0x0,0x8,0x0,0x0};
 // The name is made relative by dropping the folder and one more character. For example, with
 // sourceFolder C:\out and entry C:\out\a\b.txt, Remove(0, 7) leaves a\b.txt.
-foreach(string entry in entries){try{FileInfo info=new FileInfo(entry);string entryName=string.Empty;entryName=entry.Remove(0,sourceFolder.Length+1);
+foreach(string entry in entries){try{FileInfo info=new FileInfo(entry);string entryName=entry.Remove(0,sourceFolder.Length+1);
 // Both passes rewrite the name with the same resource strings, so a local header and its central
 // record carry identical names.
 entryName=entryName.Replace(EmbeddedResources.StringResources.ReadString(7414),EmbeddedResources.StringResources.ReadString(24887));if((info.Attributes&FileAttributes.Directory)==FileAttributes.Directory)entryName+=EmbeddedResources.StringResources.ReadString(24887);
 // The position is taken before any header byte is written, so it is exactly where the central
 // record must point.
-long localHeaderOffset=(long)zipStream.Position;entryOffsets.Add(localHeaderOffset);zipStream.Write(localHeaderSignature,0,10);
+long localHeaderOffset=zipStream.Position;entryOffsets.Add(localHeaderOffset);zipStream.Write(localHeaderSignature,0,10);
 // Every entry gets the same fixed four-byte time and date, whatever the file's own times are.
 try{byte[] timeStamp=new byte[]{0x23,0x3e,0xa7,0x4c};zipStream.Write(timeStamp,0,4);
 }catch(Exception ex){MessageBox.Show(ex.Message);}
 // size stays 0 for directories, and the size fields below record that 0. A file whose read fails
 // stops the archive.
 int size=0;try{if((info.Attributes&FileAttributes.Directory)!=FileAttributes.Directory){
-string filePath=entry;
-byte[] data=File.ReadAllBytes(filePath);uint crc=EmbeddedResources.Crc32.Compute(data);
+byte[] data=File.ReadAllBytes(entry);uint crc=EmbeddedResources.Crc32.Compute(data);
 // The CRC is written least significant byte first, so 0x12345678 becomes 78 56 34 12.
 byte[] crcBytes=new byte[4];crcBytes[3]=(byte)(crc>>24&255);crcBytes[2]=(byte)(crc>>16&255);crcBytes[1]=(byte)(crc>>8&255);crcBytes[0]=(byte)(crc&255);zipStream.Write(crcBytes,0,4);size=data.Length;
 }else{byte[] emptyCrc=new byte[]{0x0,0x0,0x0,0x0};zipStream.Write(emptyCrc,0,4);}}catch{throw;}
 // Both 32-bit size fields are set to all ones, so readers take the real sizes from the ZIP64 extra
 // field after the name.
-byte[] sizeMarkers=new byte[]{0xff,0xff,0xff,0xff,0xff,0xff,0xff,0xff};zipStream.Write(sizeMarkers,0,8);string name=entryName;
+byte[] sizeMarkers=new byte[]{0xff,0xff,0xff,0xff,0xff,0xff,0xff,0xff};zipStream.Write(sizeMarkers,0,8);
 // The length is the UTF-8 byte count, written low byte first; a 300-byte name gives 0x2C then
 // 0x01. The extra length, 20, is the 4-byte extra header plus the four 4-byte words written after
 // the name.
-short nameLength=(short)Encoding.UTF8.GetByteCount(name);byte lengthLow=(byte)nameLength;zipStream.WriteByte(lengthLow);byte lengthHigh=(byte)(nameLength>>8);zipStream.WriteByte(lengthHigh);byte[] extraLength=new byte[]{0x14,0x0};zipStream.Write(extraLength,0,2);
+short nameLength=(short)Encoding.UTF8.GetByteCount(entryName);byte lengthLow=(byte)nameLength;zipStream.WriteByte(lengthLow);byte lengthHigh=(byte)(nameLength>>8);zipStream.WriteByte(lengthHigh);byte[] extraLength=new byte[]{0x14,0x0};zipStream.Write(extraLength,0,2);
 // The extra header declares 16 data bytes: two eight-byte sizes, each made of four size bytes and
 // four zero bytes.
-byte[] nameBytes=Encoding.UTF8.GetBytes(name);zipStream.Write(nameBytes,0,nameBytes.Length);byte[] extraHeader=new byte[]{0x1,0x0,0x10,0x0};zipStream.Write(extraHeader,0,4);byte[] sizeBytes=new byte[4];
+byte[] nameBytes=Encoding.UTF8.GetBytes(entryName);zipStream.Write(nameBytes,0,nameBytes.Length);byte[] extraHeader=new byte[]{0x1,0x0,0x10,0x0};zipStream.Write(extraHeader,0,4);byte[] sizeBytes=new byte[4];
 // For example, size 1000 (0x3E8) is written as E8 03 00 00.
 sizeBytes[3]=(byte)((size>>24)&0xff);sizeBytes[2]=(byte)((size>>16)&0xff);sizeBytes[1]=(byte)((size>>8)&0xff);sizeBytes[0]=(byte)(size&0xff);zipStream.Write(sizeBytes,0,4);
 // The same size fills both fields because the data is stored without compression. The file's bytes
 // then follow the header directly.
 byte[] zeroBytes=new byte[4];zipStream.Write(zeroBytes,0,4);zipStream.Write(sizeBytes,0,4);zipStream.Write(zeroBytes,0,4);if((info.Attributes&FileAttributes.Directory)!=FileAttributes.Directory){
-string filePath=entry;
-byte[] data=File.ReadAllBytes(filePath);zipStream.Write(data,0,data.Length);
+byte[] data=File.ReadAllBytes(entry);zipStream.Write(data,0,data.Length);
 }}catch{throw;}}
 // The central directory starts where the last entry's data ended. Its start is kept for the end
 // records.
-long centralDirectoryStart=(long)zipStream.Position;byte[] centralHeaderSignature=new byte[]{0x50,0x4b,0x1,0x2,0x2d,0x0,0xa,0x0,0x0,0x8,0x0,0x0};int entryIndex=0;
+long centralDirectoryStart=zipStream.Position;byte[] centralHeaderSignature=new byte[]{0x50,0x4b,0x1,0x2,0x2d,0x0,0xa,0x0,0x0,0x8,0x0,0x0};int entryIndex=0;
 // entryIndex pairs each record with entryOffsets by position, so this loop must keep the first
 // pass's order.
 foreach(string entry in entries){
-string entryPath=entry;
-try{FileInfo info=new FileInfo(entryPath);string entryName=string.Empty;entryName=entry.Remove(0,sourceFolder.Length+1);entryName=entryName.Replace(EmbeddedResources.StringResources.ReadString(7414),EmbeddedResources.StringResources.ReadString(24887));
+try{FileInfo info=new FileInfo(entry);string entryName=entry.Remove(0,sourceFolder.Length+1);entryName=entryName.Replace(EmbeddedResources.StringResources.ReadString(7414),EmbeddedResources.StringResources.ReadString(24887));
 if((info.Attributes&FileAttributes.Directory)==FileAttributes.Directory)entryName+=EmbeddedResources.StringResources.ReadString(24887);
 zipStream.Write(centralHeaderSignature,0,12);
 try{byte[] timeStamp=new byte[]{0x23,0x3e,0xa7,0x4c};zipStream.Write(timeStamp,0,4);
 }catch(Exception ex){MessageBox.Show(ex.Message);}
 int size=0;try{if((info.Attributes&FileAttributes.Directory)!=FileAttributes.Directory){
-string filePath=entryPath;
-byte[] data=File.ReadAllBytes(filePath);uint crc=EmbeddedResources.Crc32.Compute(data);
+byte[] data=File.ReadAllBytes(entry);uint crc=EmbeddedResources.Crc32.Compute(data);
 byte[] crcBytes=new byte[4];crcBytes[3]=(byte)(crc>>24&255);crcBytes[2]=(byte)(crc>>16&255);crcBytes[1]=(byte)(crc>>8&255);crcBytes[0]=(byte)(crc&255);zipStream.Write(crcBytes,0,4);size=data.Length;
 }else{byte[] emptyCrc=new byte[]{0x0,0x0,0x0,0x0};zipStream.Write(emptyCrc,0,4);}}catch{throw;}
-byte[] sizeMarkers=new byte[]{0xff,0xff,0xff,0xff,0xff,0xff,0xff,0xff};zipStream.Write(sizeMarkers,0,8);string name=entryName;
+byte[] sizeMarkers=new byte[]{0xff,0xff,0xff,0xff,0xff,0xff,0xff,0xff};zipStream.Write(sizeMarkers,0,8);
 // The extra length is 28: the 4-byte header, 16 bytes of sizes and an 8-byte offset.
-short nameLength=(short)Encoding.UTF8.GetByteCount(name);byte lengthLow=(byte)nameLength;zipStream.WriteByte(lengthLow);byte lengthHigh=(byte)(nameLength>>8);zipStream.WriteByte(lengthHigh);byte[] extraLength=new byte[]{0x1c,0x0};zipStream.Write(extraLength,0,2);
+short nameLength=(short)Encoding.UTF8.GetByteCount(entryName);byte lengthLow=(byte)nameLength;zipStream.WriteByte(lengthLow);byte lengthHigh=(byte)(nameLength>>8);zipStream.WriteByte(lengthHigh);byte[] extraLength=new byte[]{0x1c,0x0};zipStream.Write(extraLength,0,2);
 byte[] commentAndAttributes=new byte[]{0x0,0x0,0x0,0x0,0x0,0x0,0x0,0x0};zipStream.Write(commentAndAttributes,0,8);
 // The last four bytes are all ones, which sends readers to the eight-byte offset in the extra
 // field.
-byte[] attributesAndOffset=new byte[]{0xed,0x41,0xff,0xff,0xff,0xff};zipStream.Write(attributesAndOffset,0,6);byte[] nameBytes=Encoding.UTF8.GetBytes(name);zipStream.Write(nameBytes,0,nameBytes.Length);
+byte[] attributesAndOffset=new byte[]{0xed,0x41,0xff,0xff,0xff,0xff};zipStream.Write(attributesAndOffset,0,6);byte[] nameBytes=Encoding.UTF8.GetBytes(entryName);zipStream.Write(nameBytes,0,nameBytes.Length);
 byte[] extraHeader=new byte[]{0x1,0x0,0x18,0x0};zipStream.Write(extraHeader,0,4);byte[] sizeBytes=new byte[4];
 sizeBytes[3]=(byte)((size>>24)&0xff);sizeBytes[2]=(byte)((size>>16)&0xff);sizeBytes[1]=(byte)((size>>8)&0xff);sizeBytes[0]=(byte)(size&0xff);zipStream.Write(sizeBytes,0,4);
 byte[] zeroBytes=new byte[4];zipStream.Write(zeroBytes,0,4);zipStream.Write(sizeBytes,0,4);zipStream.Write(zeroBytes,0,4);
 // The recorded offset is written least significant byte first, so 0x1234 gives 34 12 followed by
 // six zero bytes.
-byte[] offsetBytes=new byte[8];offsetBytes[7]=(byte)((long)(entryOffsets[entryIndex]>>56&255));offsetBytes[6]=(byte)((long)(entryOffsets[entryIndex]>>48&255));offsetBytes[5]=(byte)((long)(entryOffsets[entryIndex]>>40&255));
-offsetBytes[4]=(byte)((long)(entryOffsets[entryIndex]>>32&255));offsetBytes[3]=(byte)((long)(entryOffsets[entryIndex]>>24&255));offsetBytes[2]=(byte)((long)(entryOffsets[entryIndex]>>16&255));offsetBytes[1]=(byte)((long)(entryOffsets[entryIndex]>>8&255));
-offsetBytes[0]=(byte)((long)(entryOffsets[entryIndex]&255));zipStream.Write(offsetBytes,0,8);entryIndex++;
+byte[] offsetBytes=new byte[8];offsetBytes[7]=(byte)(entryOffsets[entryIndex]>>56&255);offsetBytes[6]=(byte)(entryOffsets[entryIndex]>>48&255);offsetBytes[5]=(byte)(entryOffsets[entryIndex]>>40&255);
+offsetBytes[4]=(byte)(entryOffsets[entryIndex]>>32&255);offsetBytes[3]=(byte)(entryOffsets[entryIndex]>>24&255);offsetBytes[2]=(byte)(entryOffsets[entryIndex]>>16&255);offsetBytes[1]=(byte)(entryOffsets[entryIndex]>>8&255);
+offsetBytes[0]=(byte)(entryOffsets[entryIndex]&255);zipStream.Write(offsetBytes,0,8);entryIndex++;
 }catch{throw;}}
 // zip64EndStart marks both the end of the central directory and the position the locator later
 // points to.
-long zip64EndStart=(long)zipStream.Position;byte[] zip64EndRecord=new byte[]{0x50,0x4b,0x6,0x6,0x2c,0x0,0x0,0x0,0x0,0x0,0x0,0x0,0x2d,0x0,0xa,0x0};try{zipStream.Write(zip64EndRecord,0,zip64EndRecord.Length);}catch{}
+long zip64EndStart=zipStream.Position;byte[] zip64EndRecord=new byte[]{0x50,0x4b,0x6,0x6,0x2c,0x0,0x0,0x0,0x0,0x0,0x0,0x0,0x2d,0x0,0xa,0x0};try{zipStream.Write(zip64EndRecord,0,zip64EndRecord.Length);}catch{}
 byte[] zeros=new byte[8];zipStream.Write(zeros,0,8);byte[] entryCount=new byte[4];
 // The count is written as four bytes plus four zero bytes, which fills an eight-byte field, and it
 // is written twice.
@@ -103,12 +99,12 @@ byte[] directorySize=new byte[8];
 directorySize[7]=(byte)((zip64EndStart-centralDirectoryStart)>>56);directorySize[6]=(byte)((zip64EndStart-centralDirectoryStart)>>48);
 directorySize[5]=(byte)((zip64EndStart-centralDirectoryStart)>>40);directorySize[4]=(byte)((zip64EndStart-centralDirectoryStart)>>32);directorySize[3]=(byte)((zip64EndStart-centralDirectoryStart)>>24);
 directorySize[2]=(byte)((zip64EndStart-centralDirectoryStart)>>16);directorySize[1]=(byte)((zip64EndStart-centralDirectoryStart)>>8);directorySize[0]=(byte)((zip64EndStart-centralDirectoryStart)&255);zipStream.Write(directorySize,0,8);
-byte[] offsetField=new byte[8];offsetField[7]=(byte)((long)(centralDirectoryStart>>56&255));offsetField[6]=(byte)((long)(centralDirectoryStart>>48&255));offsetField[5]=(byte)((long)(centralDirectoryStart>>40&255));offsetField[4]=(byte)((long)(centralDirectoryStart>>32&255));offsetField[3]=(byte)((long)(centralDirectoryStart>>24&255));offsetField[2]=(byte)((long)(centralDirectoryStart>>16&255));offsetField[1]=(byte)((long)(centralDirectoryStart>>8&255));offsetField[0]=(byte)((long)(centralDirectoryStart&255));zipStream.Write(offsetField,0,8);
+byte[] offsetField=new byte[8];offsetField[7]=(byte)(centralDirectoryStart>>56&255);offsetField[6]=(byte)(centralDirectoryStart>>48&255);offsetField[5]=(byte)(centralDirectoryStart>>40&255);offsetField[4]=(byte)(centralDirectoryStart>>32&255);offsetField[3]=(byte)(centralDirectoryStart>>24&255);offsetField[2]=(byte)(centralDirectoryStart>>16&255);offsetField[1]=(byte)(centralDirectoryStart>>8&255);offsetField[0]=(byte)(centralDirectoryStart&255);zipStream.Write(offsetField,0,8);
 // The locator follows: its signature, four zero bytes, then the ZIP64 end record's position,
 // reusing offsetField. A 1 and three zero bytes end it.
-byte[] locatorSignature=new byte[]{0x50,0x4b,0x6,0x7};try{zipStream.Write(locatorSignature,0,locatorSignature.Length);}catch{}zipStream.Write(zeros,0,4);offsetField[7]=(byte)((long)(zip64EndStart>>56&255));offsetField[6]=(byte)((long)(zip64EndStart>>48&255));
-offsetField[5]=(byte)((long)(zip64EndStart>>40&255));offsetField[4]=(byte)((long)(zip64EndStart>>32&255));offsetField[3]=(byte)((long)(zip64EndStart>>24&255));offsetField[2]=(byte)((long)(zip64EndStart>>16&255));
-offsetField[1]=(byte)((long)(zip64EndStart>>8&255));offsetField[0]=(byte)((long)(zip64EndStart&255));zipStream.Write(offsetField,0,8);zipStream.WriteByte(0x1);zipStream.Write(zeros,0,3);
+byte[] locatorSignature=new byte[]{0x50,0x4b,0x6,0x7};try{zipStream.Write(locatorSignature,0,locatorSignature.Length);}catch{}zipStream.Write(zeros,0,4);offsetField[7]=(byte)(zip64EndStart>>56&255);offsetField[6]=(byte)(zip64EndStart>>48&255);
+offsetField[5]=(byte)(zip64EndStart>>40&255);offsetField[4]=(byte)(zip64EndStart>>32&255);offsetField[3]=(byte)(zip64EndStart>>24&255);offsetField[2]=(byte)(zip64EndStart>>16&255);
+offsetField[1]=(byte)(zip64EndStart>>8&255);offsetField[0]=(byte)(zip64EndStart&255);zipStream.Write(offsetField,0,8);zipStream.WriteByte(0x1);zipStream.Write(zeros,0,3);
 byte[] endSignature=new byte[]{0x50,0x4b,0x5,0x6};try{zipStream.Write(endSignature,0,endSignature.Length);}catch{}
 // The classic end record's counts, sizes and offset are all ones, so readers use the ZIP64
 // records. The two final zero bytes end the record.
