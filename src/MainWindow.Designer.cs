@@ -43,13 +43,13 @@ namespace PSTConverterWizard
             this.FileNameLabel = new System.Windows.Forms.Label();
             this.FileNameTextBox = new System.Windows.Forms.TextBox();
             this.DestinationLabel = new System.Windows.Forms.Label();
-            this.IncludeSubfolders = new System.Windows.Forms.CheckBox();
+            this.PstSizeLimitCheckBox = new System.Windows.Forms.CheckBox();
             this.IncludeAttachments = new System.Windows.Forms.CheckBox();
-            this.DateFormatComboBox = new System.Windows.Forms.ComboBox();
+            this.PstSizeLimitComboBox = new System.Windows.Forms.ComboBox();
             this.IncludeDeletedItems = new System.Windows.Forms.CheckBox();
             this.SelectAllCheckBox = new System.Windows.Forms.CheckBox();
-            this.FolderComboBox = new System.Windows.Forms.ComboBox();
-            this.folderLabel = new System.Windows.Forms.Label();
+            this.FileNameLayoutComboBox = new System.Windows.Forms.ComboBox();
+            this.FileNameLayoutLabel = new System.Windows.Forms.Label();
             this.PasswordLabel = new System.Windows.Forms.Label();
             this.UserTextBox = new System.Windows.Forms.TextBox();
             this.HostLabel = new System.Windows.Forms.Label();
@@ -68,7 +68,7 @@ namespace PSTConverterWizard
             this.SourceFileLabel = new System.Windows.Forms.Label();
             this.ChooseFileButton = new System.Windows.Forms.Button();
             this.SelectFolderButton = new System.Windows.Forms.Button();
-            this.OutputTextBox = new System.Windows.Forms.TextBox();
+            this.SourceFolderTextBox = new System.Windows.Forms.TextBox();
             this.FolderTreeLabel = new System.Windows.Forms.Label();
             this.SplitFilesCheckBox = new System.Windows.Forms.CheckBox();
             this.SplitSizeLabel = new System.Windows.Forms.Label();
@@ -244,7 +244,7 @@ namespace PSTConverterWizard
             this.FolderTreePanel.Controls.Add( this.SourceFileLabel );
             this.FolderTreePanel.Controls.Add( this.ChooseFileButton );
             this.FolderTreePanel.Controls.Add( this.SelectFolderButton );
-            this.FolderTreePanel.Controls.Add( this.OutputTextBox );
+            this.FolderTreePanel.Controls.Add( this.SourceFolderTextBox );
             this.FolderTreePanel.Controls.Add( this.FolderTreeLabel );
             this.FolderTreePanel.Controls.Add( this.SplitFilesCheckBox );
             this.FolderTreePanel.Controls.Add( this.SplitSizeLabel );
@@ -279,13 +279,13 @@ namespace PSTConverterWizard
             this.SummaryPanel.Controls.Add( this.FileNameLabel );
             this.SummaryPanel.Controls.Add( this.FileNameTextBox );
             this.SummaryPanel.Controls.Add( this.DestinationLabel );
-            this.SummaryPanel.Controls.Add( this.IncludeSubfolders );
+            this.SummaryPanel.Controls.Add( this.PstSizeLimitCheckBox );
             this.SummaryPanel.Controls.Add( this.IncludeAttachments );
-            this.SummaryPanel.Controls.Add( this.DateFormatComboBox );
+            this.SummaryPanel.Controls.Add( this.PstSizeLimitComboBox );
             this.SummaryPanel.Controls.Add( this.IncludeDeletedItems );
             this.SummaryPanel.Controls.Add( this.SelectAllCheckBox );
-            this.SummaryPanel.Controls.Add( this.FolderComboBox );
-            this.SummaryPanel.Controls.Add( this.folderLabel );
+            this.SummaryPanel.Controls.Add( this.FileNameLayoutComboBox );
+            this.SummaryPanel.Controls.Add( this.FileNameLayoutLabel );
             this.SummaryPanel.Controls.Add( this.PasswordLabel );
             this.SummaryPanel.Controls.Add( this.UserTextBox );
             this.SummaryPanel.Controls.Add( this.HostLabel );
@@ -532,18 +532,18 @@ namespace PSTConverterWizard
             this.DestinationLabel.Text = StringResources.ReadString(8971);
             this.DestinationLabel.Visible = false;
             // 
-            // IncludeSubfolders
+            // PstSizeLimitCheckBox
             // 
-            this.IncludeSubfolders.AutoSize = true;
-            this.IncludeSubfolders.Location = new System.Drawing.Point( 557, 39 );
-            this.IncludeSubfolders.Margin = new System.Windows.Forms.Padding( 3, 2, 3, 2 );
-            this.IncludeSubfolders.Name = StringResources.ReadString(8994);
-            this.IncludeSubfolders.Size = new System.Drawing.Size( 109, 24 );
-            this.IncludeSubfolders.TabIndex = 127;
-            this.IncludeSubfolders.Text = StringResources.ReadString(9021);
-            this.IncludeSubfolders.UseVisualStyleBackColor = true;
-            this.IncludeSubfolders.Visible = false;
-            this.IncludeSubfolders.CheckedChanged += new System.EventHandler( this.OnLimitCheckChanged );
+            this.PstSizeLimitCheckBox.AutoSize = true;
+            this.PstSizeLimitCheckBox.Location = new System.Drawing.Point( 557, 39 );
+            this.PstSizeLimitCheckBox.Margin = new System.Windows.Forms.Padding( 3, 2, 3, 2 );
+            this.PstSizeLimitCheckBox.Name = StringResources.ReadString(8994);
+            this.PstSizeLimitCheckBox.Size = new System.Drawing.Size( 109, 24 );
+            this.PstSizeLimitCheckBox.TabIndex = 127;
+            this.PstSizeLimitCheckBox.Text = StringResources.ReadString(9021);
+            this.PstSizeLimitCheckBox.UseVisualStyleBackColor = true;
+            this.PstSizeLimitCheckBox.Visible = false;
+            this.PstSizeLimitCheckBox.CheckedChanged += new System.EventHandler( this.OnLimitCheckChanged );
             // 
             // IncludeAttachments
             // 
@@ -558,22 +558,22 @@ namespace PSTConverterWizard
             this.IncludeAttachments.UseVisualStyleBackColor = true;
             this.IncludeAttachments.Visible = false;
             // 
-            // DateFormatComboBox
+            // PstSizeLimitComboBox
             // 
-            this.DateFormatComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.DateFormatComboBox.Enabled = false;
-            this.DateFormatComboBox.FormattingEnabled = true;
-            this.DateFormatComboBox.Items.AddRange( new object[] {
+            this.PstSizeLimitComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.PstSizeLimitComboBox.Enabled = false;
+            this.PstSizeLimitComboBox.FormattingEnabled = true;
+            this.PstSizeLimitComboBox.Items.AddRange( new object[] {
                 StringResources.ReadString(9146),
                 StringResources.ReadString(9155),
                 StringResources.ReadString(9164)} );
-            this.DateFormatComboBox.Location = new System.Drawing.Point( 675, 36 );
-            this.DateFormatComboBox.Margin = new System.Windows.Forms.Padding( 3, 2, 3, 2 );
-            this.DateFormatComboBox.Name = StringResources.ReadString(9175);
-            this.DateFormatComboBox.Size = new System.Drawing.Size( 80, 26 );
-            this.DateFormatComboBox.TabIndex = 125;
-            this.DateFormatComboBox.Visible = false;
-            this.DateFormatComboBox.SelectedIndexChanged += new System.EventHandler( this.OnLimitIndexChanged );
+            this.PstSizeLimitComboBox.Location = new System.Drawing.Point( 675, 36 );
+            this.PstSizeLimitComboBox.Margin = new System.Windows.Forms.Padding( 3, 2, 3, 2 );
+            this.PstSizeLimitComboBox.Name = StringResources.ReadString(9175);
+            this.PstSizeLimitComboBox.Size = new System.Drawing.Size( 80, 26 );
+            this.PstSizeLimitComboBox.TabIndex = 125;
+            this.PstSizeLimitComboBox.Visible = false;
+            this.PstSizeLimitComboBox.SelectedIndexChanged += new System.EventHandler( this.OnLimitIndexChanged );
             // 
             // IncludeDeletedItems
             // 
@@ -602,14 +602,14 @@ namespace PSTConverterWizard
             this.SelectAllCheckBox.UseVisualStyleBackColor = true;
             this.SelectAllCheckBox.CheckedChanged += new System.EventHandler( this.HandleOutputOptionChanged );
             // 
-            // FolderComboBox
+            // FileNameLayoutComboBox
             // 
-            this.FolderComboBox.Anchor = ( (System.Windows.Forms.AnchorStyles) ( ( ( System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left )
+            this.FileNameLayoutComboBox.Anchor = ( (System.Windows.Forms.AnchorStyles) ( ( ( System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left )
                             | System.Windows.Forms.AnchorStyles.Right ) ) );
-            this.FolderComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.FolderComboBox.Font = new System.Drawing.Font( StringResources.ReadString(1804), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ( (byte) ( 0 ) ) );
-            this.FolderComboBox.FormattingEnabled = true;
-            this.FolderComboBox.Items.AddRange( new object[] {
+            this.FileNameLayoutComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.FileNameLayoutComboBox.Font = new System.Drawing.Font( StringResources.ReadString(1804), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ( (byte) ( 0 ) ) );
+            this.FileNameLayoutComboBox.FormattingEnabled = true;
+            this.FileNameLayoutComboBox.Items.AddRange( new object[] {
                 StringResources.ReadString(9404),
                 StringResources.ReadString(9459),
                 StringResources.ReadString(9528),
@@ -620,29 +620,29 @@ namespace PSTConverterWizard
                 StringResources.ReadString(9855),
                 StringResources.ReadString(9924),
                 StringResources.ReadString(9993)} );
-            this.FolderComboBox.Location = new System.Drawing.Point( 90, 44 );
-            this.FolderComboBox.Margin = new System.Windows.Forms.Padding( 4 );
-            this.FolderComboBox.Name = StringResources.ReadString(10022);
-            this.FolderComboBox.Size = new System.Drawing.Size( 587, 26 );
-            this.FolderComboBox.TabIndex = 122;
-            this.FolderComboBox.Visible = false;
-            this.FolderComboBox.SelectedIndexChanged += new System.EventHandler( this.StoreComboSelection );
+            this.FileNameLayoutComboBox.Location = new System.Drawing.Point( 90, 44 );
+            this.FileNameLayoutComboBox.Margin = new System.Windows.Forms.Padding( 4 );
+            this.FileNameLayoutComboBox.Name = StringResources.ReadString(10022);
+            this.FileNameLayoutComboBox.Size = new System.Drawing.Size( 587, 26 );
+            this.FileNameLayoutComboBox.TabIndex = 122;
+            this.FileNameLayoutComboBox.Visible = false;
+            this.FileNameLayoutComboBox.SelectedIndexChanged += new System.EventHandler( this.StoreComboSelection );
             // 
-            // folderLabel
+            // FileNameLayoutLabel
             // 
-            this.folderLabel.Anchor = ( (System.Windows.Forms.AnchorStyles) ( ( ( System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left )
+            this.FileNameLayoutLabel.Anchor = ( (System.Windows.Forms.AnchorStyles) ( ( ( System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left )
                             | System.Windows.Forms.AnchorStyles.Right ) ) );
-            this.folderLabel.AutoSize = true;
-            this.folderLabel.BackColor = System.Drawing.Color.Transparent;
-            this.folderLabel.Font = new System.Drawing.Font( StringResources.ReadString(1804), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ( (byte) ( 0 ) ) );
-            this.folderLabel.ForeColor = System.Drawing.Color.Black;
-            this.folderLabel.Location = new System.Drawing.Point( 4, 44 );
-            this.folderLabel.Margin = new System.Windows.Forms.Padding( 4, 0, 4, 0 );
-            this.folderLabel.Name = StringResources.ReadString(10059);
-            this.folderLabel.Size = new System.Drawing.Size( 211, 23 );
-            this.folderLabel.TabIndex = 121;
-            this.folderLabel.Text = StringResources.ReadString(10090);
-            this.folderLabel.Visible = false;
+            this.FileNameLayoutLabel.AutoSize = true;
+            this.FileNameLayoutLabel.BackColor = System.Drawing.Color.Transparent;
+            this.FileNameLayoutLabel.Font = new System.Drawing.Font( StringResources.ReadString(1804), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ( (byte) ( 0 ) ) );
+            this.FileNameLayoutLabel.ForeColor = System.Drawing.Color.Black;
+            this.FileNameLayoutLabel.Location = new System.Drawing.Point( 4, 44 );
+            this.FileNameLayoutLabel.Margin = new System.Windows.Forms.Padding( 4, 0, 4, 0 );
+            this.FileNameLayoutLabel.Name = StringResources.ReadString(10059);
+            this.FileNameLayoutLabel.Size = new System.Drawing.Size( 211, 23 );
+            this.FileNameLayoutLabel.TabIndex = 121;
+            this.FileNameLayoutLabel.Text = StringResources.ReadString(10090);
+            this.FileNameLayoutLabel.Visible = false;
             // 
             // PasswordLabel
             // 
@@ -942,18 +942,18 @@ namespace PSTConverterWizard
             this.SelectFolderButton.UseVisualStyleBackColor = true;
             this.SelectFolderButton.Click += new System.EventHandler( this.OnSelectFolderClick );
             // 
-            // OutputTextBox
+            // SourceFolderTextBox
             // 
-            this.OutputTextBox.Anchor = ( (System.Windows.Forms.AnchorStyles) ( ( ( System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left )
+            this.SourceFolderTextBox.Anchor = ( (System.Windows.Forms.AnchorStyles) ( ( ( System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left )
                             | System.Windows.Forms.AnchorStyles.Right ) ) );
-            this.OutputTextBox.Font = new System.Drawing.Font( StringResources.ReadString(1804), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ( (byte) ( 0 ) ) );
-            this.OutputTextBox.Location = new System.Drawing.Point( 35, 220 );
-            this.OutputTextBox.Margin = new System.Windows.Forms.Padding( 4 );
-            this.OutputTextBox.Multiline = true;
-            this.OutputTextBox.Name = StringResources.ReadString(11747);
-            this.OutputTextBox.ReadOnly = true;
-            this.OutputTextBox.Size = new System.Drawing.Size( 830, 32 );
-            this.OutputTextBox.TabIndex = 25;
+            this.SourceFolderTextBox.Font = new System.Drawing.Font( StringResources.ReadString(1804), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ( (byte) ( 0 ) ) );
+            this.SourceFolderTextBox.Location = new System.Drawing.Point( 35, 220 );
+            this.SourceFolderTextBox.Margin = new System.Windows.Forms.Padding( 4 );
+            this.SourceFolderTextBox.Multiline = true;
+            this.SourceFolderTextBox.Name = StringResources.ReadString(11747);
+            this.SourceFolderTextBox.ReadOnly = true;
+            this.SourceFolderTextBox.Size = new System.Drawing.Size( 830, 32 );
+            this.SourceFolderTextBox.TabIndex = 25;
             // 
             // FolderTreeLabel
             // 

@@ -38,7 +38,7 @@ namespace PSTConverterWizard
                 if (dialog.ShowDialog(Handle))
 				{
                     FolderInfos.Clear();
-                    OutputTextBox.Text = dialog.FileName;
+                    SourceFolderTextBox.Text = dialog.FileName;
                     // Clearing this flag means a mailbox loaded from the earlier folder is no
                     // longer treated as loaded.
                     IsMailboxLoaded = false;

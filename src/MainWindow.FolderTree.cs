@@ -64,9 +64,9 @@ namespace PSTConverterWizard
 
                     node = this.SelectedTreeNode;
 
-                    // Without loaded mailbox files, the folder in the output box is scanned under
+                    // Without loaded mailbox files, the folder in the source folder box is scanned under
                     // a root for the machine and the source directory.
-                    this.ScanMailboxFolders(this.OutputTextBox.Text, node);
+                    this.ScanMailboxFolders(this.SourceFolderTextBox.Text, node);
 
                     this.RefreshTreeView();
                 }
@@ -319,7 +319,7 @@ namespace PSTConverterWizard
                         if (separatorIndex != -1)
                         {
                             string strPath = files[0].Substring(0, separatorIndex);
-                            this.OutputTextBox.Text = strPath;
+                            this.SourceFolderTextBox.Text = strPath;
                         }
                     }
                 }
@@ -345,15 +345,15 @@ namespace PSTConverterWizard
         private void OnLimitIndexChanged(object sender, EventArgs e)
         {
             // Stores the raw combo index, which is -1 when nothing is selected.
-            this.PstSizeLimitIndex = this.DateFormatComboBox.SelectedIndex;
+            this.PstSizeLimitIndex = this.PstSizeLimitComboBox.SelectedIndex;
         }
 
         private void OnLimitCheckChanged(object sender, EventArgs e)
         {
-            if (this.IncludeSubfolders.Checked)
-                this.DateFormatComboBox.Enabled = true;
+            if (this.PstSizeLimitCheckBox.Checked)
+                this.PstSizeLimitComboBox.Enabled = true;
             else
-                this.DateFormatComboBox.Enabled = false;
+                this.PstSizeLimitComboBox.Enabled = false;
         }
 
         private void OnSplitFilesCheckedChanged(object sender, EventArgs e)
@@ -469,9 +469,9 @@ namespace PSTConverterWizard
             this.ProgressLabel.Visible = false;
             this.ProgressLabel.Text = "";
             this.OutputKind = StringResources.ReadString(7048);
-            this.FolderComboBox.Enabled = false;
-            this.FolderComboBox.Visible = false;
-            this.folderLabel.Visible = false;
+            this.FileNameLayoutComboBox.Enabled = false;
+            this.FileNameLayoutComboBox.Visible = false;
+            this.FileNameLayoutLabel.Visible = false;
             this.ProtocolLabel.Visible = false;
             this.outputPathTextBox.Visible = false;
             this.browseButton.Visible = false;

@@ -15,7 +15,7 @@ namespace PSTConverterWizard
     {
         // asynch add nodes
         public delegate void Add(System.Windows.Forms.TreeNode treeNodes, string strSource, int iImage, int yImage);
-        public delegate void _FillTree();
+        public delegate void FillTreeHandler();
         private delegate void ScreenNumberHandler(int iScreenNo);
         private delegate void ActionHandler();
         private delegate void CompleteHandler();

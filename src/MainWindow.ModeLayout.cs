@@ -40,7 +40,7 @@ namespace PSTConverterWizard
                 PasswordLabel.Visible = false; UserTextBox.Visible = false; HostLabel.Visible = false; HostTextBox.Visible = false;
                 DestinationLabel.Visible = false; FileNameLabel.Visible = false; FileNameTextBox.Visible = false; SplitSizeTextBox.Visible = false;
                 SelectAllCheckBox.Visible = false;
-                FolderComboBox.Enabled = false; FolderComboBox.Visible = false; folderLabel.Visible = false;
+                FileNameLayoutComboBox.Enabled = false; FileNameLayoutComboBox.Visible = false; FileNameLayoutLabel.Visible = false;
                 // Initialize the save file dialog
                 outputPathTextBox.Text = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                 // The dialog starts in the same folder as the default output path, so both stay in
@@ -60,16 +60,16 @@ namespace PSTConverterWizard
                 // Assign the default save folder with the file name for the TextBox control
                 outputPathTextBox.Text = outputPathTextBox.Text + StringResources.ReadString(7414) + strFileName + StringResources.ReadString(15687);
 
-                // Only the file source offers deleted items, subfolders and date format; the other
+                // Only the file source offers deleted items and the PST size limit; the other
                 // modes disable them and enable attachments instead.
-                IncludeDeletedItems.Enabled = true; IncludeSubfolders.Enabled = true; DateFormatComboBox.Enabled = true;
+                IncludeDeletedItems.Enabled = true; PstSizeLimitCheckBox.Enabled = true; PstSizeLimitComboBox.Enabled = true;
                 IncludeAttachments.Enabled = false;
             }
             else
             {
-                FolderComboBox.Visible = true; folderLabel.Visible = true;
+                FileNameLayoutComboBox.Visible = true; FileNameLayoutLabel.Visible = true;
                 IncludeAttachments.Enabled = true;
-                IncludeDeletedItems.Enabled = false; IncludeSubfolders.Enabled = false; DateFormatComboBox.Enabled = false;
+                IncludeDeletedItems.Enabled = false; PstSizeLimitCheckBox.Enabled = false; PstSizeLimitComboBox.Enabled = false;
 
                 // Server-based modes; they show account fields instead of a local path and reuse
                 // outputPathTextBox to hold only a timestamp.
@@ -166,7 +166,7 @@ namespace PSTConverterWizard
 
                     OutputKind = StringResources.ReadString(7048);
                     SelectAllCheckBox.Visible = false;
-                    FolderComboBox.Enabled = false; FolderComboBox.Visible = false; folderLabel.Visible = false;
+                    FileNameLayoutComboBox.Enabled = false; FileNameLayoutComboBox.Visible = false; FileNameLayoutLabel.Visible = false;
 
                     // Overwrite is offered for all server modes except 14, 24, 25 and 26.
                     if (selectedMode == 14 || selectedMode == (int)SaveOptions.ExtractAttachment || selectedMode == (int)SaveOptions.ConvertEmailsToFile || selectedMode == (int)SaveOptions.ExportContacts)
@@ -219,9 +219,9 @@ namespace PSTConverterWizard
                     PasswordLabel.Visible = false; UserTextBox.Visible = false; HostLabel.Visible = false; HostTextBox.Visible = false;
                     DestinationLabel.Visible = false; FileNameLabel.Visible = false; FileNameTextBox.Visible = false; SplitSizeTextBox.Visible = false;
                     SelectAllCheckBox.Visible = false;
-                    // Unlike mode 0, the folder combo box is only disabled here and keeps its
+                    // Unlike mode 0, the file-name layout combo box is only disabled here and keeps its
                     // visibility from the previous layout.
-                    FolderComboBox.Enabled = false;
+                    FileNameLayoutComboBox.Enabled = false;
                     outputPathTextBox.Text = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                     this.saveFileDialog.InitialDirectory = outputPathTextBox.Text;
                     OutputKind = StringResources.ReadString(15651);
@@ -239,7 +239,7 @@ namespace PSTConverterWizard
                 {
                     // Local profile and folder modes show the folder controls first; the
                     // sub-branches below hide them again where not needed.
-                    FolderComboBox.Enabled = true; FolderComboBox.Visible = true; folderLabel.Visible = true;
+                    FileNameLayoutComboBox.Enabled = true; FileNameLayoutComboBox.Visible = true; FileNameLayoutLabel.Visible = true;
                     ProtocolLabel.Visible = true; outputPathTextBox.Visible = true; browseButton.Visible = true;
                     PasswordLabel.Visible = false; UserTextBox.Visible = false; HostLabel.Visible = false; HostTextBox.Visible = false;
                     DestinationLabel.Visible = false; FileNameLabel.Visible = false; FileNameTextBox.Visible = false; SplitSizeTextBox.Visible = false;
@@ -248,7 +248,7 @@ namespace PSTConverterWizard
                     {
                         SelectAllCheckBox.Visible = false;
                         IsScanning = false;
-                        FolderComboBox.Enabled = false; FolderComboBox.Visible = false; folderLabel.Visible = false;
+                        FileNameLayoutComboBox.Enabled = false; FileNameLayoutComboBox.Visible = false; FileNameLayoutLabel.Visible = false;
 
                         // Locate the profile root folder of the email client
                         string strProfileRoot = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
@@ -330,7 +330,7 @@ namespace PSTConverterWizard
                     {
                         SelectAllCheckBox.Visible = false;
                         IsScanning = false;
-                        FolderComboBox.Enabled = false; FolderComboBox.Visible = false; folderLabel.Visible = false;
+                        FileNameLayoutComboBox.Enabled = false; FileNameLayoutComboBox.Visible = false; FileNameLayoutLabel.Visible = false;
 
                         string strProfileRoot = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
                         strProfileRoot += StringResources.ReadString(16902);
@@ -352,7 +352,7 @@ namespace PSTConverterWizard
                     }
                     else
                     {
-                        FolderComboBox.Enabled = false; FolderComboBox.Visible = false; folderLabel.Visible = false;
+                        FileNameLayoutComboBox.Enabled = false; FileNameLayoutComboBox.Visible = false; FileNameLayoutLabel.Visible = false;
                         SelectAllCheckBox.Visible = false;
                         if (selectedMode == 19)
                             SelectAllCheckBox.Visible = false;
@@ -394,7 +394,7 @@ namespace PSTConverterWizard
         private void StoreComboSelection(object sender, EventArgs e)
         {
             // Get the selected index
-            FileNameLayout = FolderComboBox.SelectedIndex;
+            FileNameLayout = FileNameLayoutComboBox.SelectedIndex;
         }
     }
 }

@@ -53,18 +53,18 @@ namespace PSTConverterWizard
                             actionButton.Text = StringResources.ReadString(6096);
                         }
                     }
-                    FolderComboBox.Enabled = false;
-                    FolderComboBox.Visible = false;
-                    folderLabel.Visible = false;
+                    FileNameLayoutComboBox.Enabled = false;
+                    FileNameLayoutComboBox.Visible = false;
+                    FileNameLayoutLabel.Visible = false;
                     // These modes read from a mail server. The client is dropped and the
                     // server-login fields are shown again, so the next run has to connect afresh.
                     if ((selectedMode == 13) || (selectedMode == 14) || (selectedMode == 15) || (selectedMode == (int)SaveOptions.ExtractAttachment) || (selectedMode == (int)SaveOptions.ConvertEmailsToFile) || (selectedMode == (int)SaveOptions.ExportContacts) || (selectedMode == 27) || (selectedMode == 28) || (selectedMode == 29) || (selectedMode == 30))
                     {
                         Client = null;
                         OutputKind = StringResources.ReadString(7048);
-                        FolderComboBox.Enabled = false;
-                        FolderComboBox.Visible = false;
-                        folderLabel.Visible = false;
+                        FileNameLayoutComboBox.Enabled = false;
+                        FileNameLayoutComboBox.Visible = false;
+                        FileNameLayoutLabel.Visible = false;
                         ProtocolLabel.Visible = false;
                         outputPathTextBox.Visible = false;
                         browseButton.Visible = false;
@@ -203,7 +203,7 @@ namespace PSTConverterWizard
             {
                 EncodingComboBox.SelectedIndex = 0;
                 FileNameLayout = 0;
-                FolderComboBox.SelectedIndex = 0;
+                FileNameLayoutComboBox.SelectedIndex = 0;
                 // The protocol combo index and selectedMode are both set to 6, so the UI and the
                 // mode start out in agreement.
                 ProtocolComboBox.SelectedIndex = 6;
@@ -221,15 +221,15 @@ namespace PSTConverterWizard
                 // default name.
                 outputPathTextBox.Text = outputPathTextBox.Text + StringResources.ReadString(7414) + pstname;
                 IncludeDeletedItems.Enabled = true;
-                IncludeSubfolders.Enabled = true;
-                DateFormatComboBox.Enabled = true;
+                PstSizeLimitCheckBox.Enabled = true;
+                PstSizeLimitComboBox.Enabled = true;
                 IncludeAttachments.Enabled = false;
             }
             catch {}
 
             // This line is outside the try, so it runs even if a default above failed. An
             // exception here does reach the caller.
-            DateFormatComboBox.SelectedIndex = 0;
+            PstSizeLimitComboBox.SelectedIndex = 0;
             return true;
         }
 

@@ -830,7 +830,7 @@ namespace PSTConverterWizard
 									{
 										// With subfolders included, the PST size is checked every
 										// 100 messages: at 100, 200, and so on.
-										if (IncludeSubfolders.Checked == true && loadMessgesCount >= tPstCount)
+										if (PstSizeLimitCheckBox.Checked == true && loadMessgesCount >= tPstCount)
 										{
 											CheckPstSize(ref folderInfo_Write, strTreePath, strCurrentFolder);
 											tPstCount = tPstCount + 100;

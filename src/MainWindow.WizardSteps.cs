@@ -20,7 +20,7 @@ namespace PSTConverterWizard
         {
             // Moving to step 3 requires the folder text box to be non-empty. The tab caption is
             // also changed to show the prompt.
-            if ((CurrentStep + 1) == 3 && (OutputTextBox.Text.Length == 0))
+            if ((CurrentStep + 1) == 3 && (SourceFolderTextBox.Text.Length == 0))
             {
                 mainTabs.SelectedTab.Text = " Enter virtual printer folder !";
                 string strMsg = " Please enter virtual printer folder !";
@@ -48,9 +48,9 @@ namespace PSTConverterWizard
                 //Clear file list and store source folder
                 this.srcMboxFiles.Clear();
                 this.PendingFiles.Clear();
-                // The folder typed in OutputTextBox is recorded as the source directory. Later it
+                // The folder typed in SourceFolderTextBox is recorded as the source directory. Later it
                 // is copied into RunSourceDirectory when the run starts.
-                this.strSourceDirectory = OutputTextBox.Text;
+                this.strSourceDirectory = SourceFolderTextBox.Text;
                 this.ListSelectedPath = selectedPaths;
 
                 //Enumerate exportable folders and store selected mbox files
@@ -218,7 +218,7 @@ namespace PSTConverterWizard
                                 {
                                     this.actionButton.Text = "Finish";
                                     this.browseButton.Enabled = false;
-                                    this.FolderComboBox.Enabled = false;
+                                    this.FileNameLayoutComboBox.Enabled = false;
                                     this.ProtocolComboBox.Enabled = false;
                                     this.MboxOptionRadio.Enabled = false;
                                     this.PstOptionRadio.Enabled = false;
@@ -314,9 +314,9 @@ namespace PSTConverterWizard
         private void BuildSourceTree()
         {
             rootNode = new TreeNode(Environment.MachineName, 0, 0);
-            TreeNode node = new TreeNode(OutputTextBox.Text, 2, 2);
-            node.Tag = OutputTextBox.Text;
-            node.Text = OutputTextBox.Text;
+            TreeNode node = new TreeNode(SourceFolderTextBox.Text, 2, 2);
+            node.Tag = SourceFolderTextBox.Text;
+            node.Text = SourceFolderTextBox.Text;
             node.Nodes.Add("THIS FOLDER HAS MIME FILES");
             rootNode.Nodes.Add(node);
             this.Invoke(new MethodInvoker(this.InitializeTree));

@@ -174,8 +174,8 @@ namespace PSTConverterWizard
         private System.Windows.Forms.OpenFileDialog OpenDialog;
         private System.ComponentModel.BackgroundWorker ConvertWorker;
         private System.Windows.Forms.Panel SummaryPanel;
-        private System.Windows.Forms.ComboBox FolderComboBox;
-        private System.Windows.Forms.Label folderLabel;
+        private System.Windows.Forms.ComboBox FileNameLayoutComboBox;
+        private System.Windows.Forms.Label FileNameLayoutLabel;
         private System.Windows.Forms.Label PasswordLabel;
         private System.Windows.Forms.TextBox UserTextBox;
         private System.Windows.Forms.Label HostLabel;
@@ -189,7 +189,7 @@ namespace PSTConverterWizard
         private System.Windows.Forms.ProgressBar progressBar;
         private System.Windows.Forms.Panel ImapOptionsPanel;
         private System.Windows.Forms.Panel FolderTreePanel;
-        private System.Windows.Forms.TextBox OutputTextBox;
+        private System.Windows.Forms.TextBox SourceFolderTextBox;
         private System.Windows.Forms.TreeView FolderTree;
         private System.Windows.Forms.Label FolderTreeLabel;
         private System.Windows.Forms.Label FilterLabel;
@@ -207,9 +207,9 @@ namespace PSTConverterWizard
         private System.Windows.Forms.Button cancelButton;
         private System.Windows.Forms.Label ItemsLabel;
         private System.Windows.Forms.ProgressBar ItemProgressBar;
-        private System.Windows.Forms.CheckBox IncludeSubfolders;
+        private System.Windows.Forms.CheckBox PstSizeLimitCheckBox;
         private System.Windows.Forms.CheckBox IncludeAttachments;
-        private System.Windows.Forms.ComboBox DateFormatComboBox;
+        private System.Windows.Forms.ComboBox PstSizeLimitComboBox;
         private System.Windows.Forms.CheckBox IncludeDeletedItems;
         private System.Windows.Forms.CheckBox SplitFilesCheckBox;
         private System.Windows.Forms.Label SplitSizeLabel;
@@ -439,7 +439,7 @@ namespace PSTConverterWizard
                         this.HelpText.Visible = true;
                         this.BrowseButton.Visible = false;
                         this.FolderTreeLabel.Visible = false;
-                        this.OutputTextBox.Visible = false;
+                        this.SourceFolderTextBox.Visible = false;
                         this.SelectFolderButton.Visible = false;
                         this.ChooseFileButton.Visible = false;
                         this.SourceFileLabel.Visible = false;
@@ -455,7 +455,7 @@ namespace PSTConverterWizard
                         this.mainTabs.TabPages.Remove(this.ProgressTab);
                         this.BrowseButton.Visible = true;
                         this.FolderTreePanel.Visible = true;
-                        this.OutputTextBox.Visible = true;
+                        this.SourceFolderTextBox.Visible = true;
                         this.SelectFolderButton.Visible = true;
                         this.ChooseFileButton.Visible = true;
                         this.SourceFileLabel.Visible = true;
@@ -480,7 +480,7 @@ namespace PSTConverterWizard
                         this.FolderTreePanel.Visible = true;
                         // Step 3 leaves OptionsGroup and cancelButton as the previous step set
                         // them. From step 2 both are hidden.
-                        this.OutputTextBox.Visible = false;
+                        this.SourceFolderTextBox.Visible = false;
                         this.SelectFolderButton.Visible = false;
                         this.ChooseFileButton.Visible = false;
                         this.SourceFileLabel.Visible = false;

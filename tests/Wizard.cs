@@ -49,7 +49,7 @@ namespace PSTConverterWizard.Tests
         /// <summary>Sets the source folder the way SelectFolderButton's dialog does.</summary>
         public static void ChooseFolder(this MainWindow window, string folder)
         {
-            window.Get<TextBox>("OutputTextBox").Text = folder;
+            window.Get<TextBox>("SourceFolderTextBox").Text = folder;
             window.Set("strSourceDirectory", folder);
         }
 

@@ -34,7 +34,7 @@ namespace PSTConverterWizard.Tests
             using (MainWindow window = Wizard.Open())
             {
                 Assert.True(window.Get<RichTextBox>("HelpText").Visible);
-                Assert.False(window.Get<TextBox>("OutputTextBox").Visible);
+                Assert.False(window.Get<TextBox>("SourceFolderTextBox").Visible);
                 Assert.False(window.Get<TreeView>("FolderTree").Visible);
                 Assert.False(window.Get<Panel>("SummaryPanel").Visible);
                 Assert.True(window.Get<bool>("IsRegistryFound"));
@@ -43,7 +43,7 @@ namespace PSTConverterWizard.Tests
 
                 Assert.Equal(2, window.Get<int>("CurrentStep"));
                 Assert.False(window.Get<RichTextBox>("HelpText").Visible);
-                Assert.True(window.Get<TextBox>("OutputTextBox").Visible);
+                Assert.True(window.Get<TextBox>("SourceFolderTextBox").Visible);
             }
         }
 
