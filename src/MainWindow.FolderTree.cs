@@ -102,27 +102,27 @@ namespace PSTConverterWizard
                             {
                                 strFile = files[fileIndex];
 
-                                string strTentFile = string.Empty;
+                                string strFileName = string.Empty;
                                 // Only the part after the last directory separator is the node
                                 // text. Without one the text stays empty.
                                 int ind = strFile.LastIndexOf(Path.DirectorySeparatorChar);
 
                                 if (ind != -1)
                                 {
-                                    strTentFile = strFile.Substring(ind + 1);
+                                    strFileName = strFile.Substring(ind + 1);
                                 }
 
                                 // Names of five characters or fewer keep their full text. For
                                 // longer names the last five characters are compared with the
                                 // resource suffix.
-                                if (strTentFile.Length > 5)
+                                if (strFileName.Length > 5)
                                 {
-                                    string extn = strTentFile.Substring((strTentFile.Length - 5), 5);
+                                    string extn = strFileName.Substring((strFileName.Length - 5), 5);
                                     if (extn == StringResources.ReadString(29427))
-                                        strTentFile = strTentFile.Replace(StringResources.ReadString(29427), "");
+                                        strFileName = strFileName.Replace(StringResources.ReadString(29427), "");
                                 }
 
-                                this.FolderTree.Invoke(new Add(this.AddTreeNode), new object[] { node, strTentFile, 23, 23 });
+                                this.FolderTree.Invoke(new Add(this.AddTreeNode), new object[] { node, strFileName, 23, 23 });
 
                                 TreeNode objchildNode = this.SelectedTreeNode;
 
@@ -425,13 +425,13 @@ namespace PSTConverterWizard
                     string strVal = row.Cells[1].Value.ToString();
                     try
                     {
-                        int hexIndex = strVal.IndexOf(StringResources.ReadString(17060), 0);
+                        int markerIndex = strVal.IndexOf(StringResources.ReadString(17060), 0);
 
-                        if (hexIndex != -1)
+                        if (markerIndex != -1)
                         {
                             // Drops everything up to and including the first character of the
                             // marker, then removes the two resource tokens.
-                            strVal = strVal.Remove(0, (hexIndex + 1));
+                            strVal = strVal.Remove(0, (markerIndex + 1));
                             strVal = (strVal.Replace(StringResources.ReadString(29593), "")).Replace(StringResources.ReadString(17065), "");
                         }
                     }
@@ -555,7 +555,7 @@ namespace PSTConverterWizard
                 bool flag;
                 int i, j, count;
                 TreeNode node;
-                List<object> al;
+                List<object> workerArgs;
 
                 if (this.FolderFilter != string.Empty)
                 {
@@ -646,13 +646,13 @@ namespace PSTConverterWizard
                             this.OptionsGroup.Visible = true;
                             this.cancelButton.Visible = true;
 
-                            al = new List<object>();
-                            al.Add(this.FolderTree.SelectedNode);
-                            al.Add(path);
+                            workerArgs = new List<object>();
+                            workerArgs.Add(this.FolderTree.SelectedNode);
+                            workerArgs.Add(path);
 
                             // The worker argument is a list of exactly the node followed by the
                             // file path. The DoWork handler must read them in that order.
-                            this.ScanWorker.RunWorkerAsync(al);
+                            this.ScanWorker.RunWorkerAsync(workerArgs);
 
                             return;
                         }

@@ -18,7 +18,6 @@ using System.Diagnostics;
 
 using Aspose.Email;
 using Aspose.Email.Storage.Pst;
-using AsposeMAPIMessage = Aspose.Email.Mapi.MapiMessage;
 
 using Aspose.Email.Mapi;
 
@@ -145,7 +144,7 @@ namespace PSTConverterWizard
                         // strCurrentFolder is a backslash-separated path below the top folder,
                         // e.g. Inbox\2020\Work; a local copy is cut down segment by segment.
                         string currentFolder = strCurrentFolder;
-                        int xBS = 1;
+                        int backslashIndex = 1;
 
                         // Walks the path one segment at a time. Each pass gets the child folder by
                         // name or creates it, then moves folderInfo_Write down into it, so the
@@ -154,12 +153,12 @@ namespace PSTConverterWizard
                         {
                             // The first backslash splits off the next segment. When none is left,
                             // what remains is the last segment.
-                            xBS = currentFolder.IndexOf('\\');
-                            if (xBS != -1)
+                            backslashIndex = currentFolder.IndexOf('\\');
+                            if (backslashIndex != -1)
                             {
                                 // For Inbox\2020\Work, the passes take Inbox, then 2020, and then
                                 // the else branch handles Work.
-                                string put = currentFolder.Substring(0, xBS);
+                                string put = currentFolder.Substring(0, backslashIndex);
                                 // Process with writeFolders because sub folders are already create
                                 FolderInfo local_subfolder = folderInfo_Write.GetSubFolder(put);
 
@@ -173,7 +172,7 @@ namespace PSTConverterWizard
 
                                 // Removes the segment and its backslash, so Inbox\2020\Work
                                 // becomes 2020\Work and then Work.
-                                currentFolder = currentFolder.Remove(0, xBS + 1);
+                                currentFolder = currentFolder.Remove(0, backslashIndex + 1);
                             }
                             else
                             {
@@ -194,7 +193,7 @@ namespace PSTConverterWizard
                                 break;
                             }
                         }
-                        while (xBS != -1);
+                        while (backslashIndex != -1);
                     }
                     catch
                     {
@@ -209,7 +208,7 @@ namespace PSTConverterWizard
         }
 
         // MBOX item to String
-        private string ExportMessageRow(AsposeMAPIMessage message, MailMessage mailMessage, string destAttachments)
+        private string ExportMessageRow(MapiMessage message, MailMessage mailMessage, string destAttachments)
         {
             // The row is built by plain string concatenation in a fixed column order: delivery
             // time, subject, body, from, to, cc, attachment names and the attachment folder, eight

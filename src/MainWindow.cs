@@ -390,7 +390,7 @@ namespace PSTConverterWizard
             /// bytes. For example, 0x41 ^ 0x20 is 0x61, and 0x61 ^ 0x20 is 0x41 again. An empty
             /// array gives an empty array.
             /// </summary>
-            public byte[] GetBytes(byte[] szData, int iValue)
+            public byte[] XorBytes(byte[] szData, int iValue)
         {
             byte[] szResult = new byte[szData.Length];
 
@@ -406,7 +406,7 @@ namespace PSTConverterWizard
         }
         #endregion
 
-        #region ShowDifferentPanels
+        #region ShowStep
         /// <summary>
         /// Switches the first tab page between wizard steps 1 to 4 by toggling control visibility
         /// and changing texts. Any other step value only updates LastTabAction. All exceptions are
