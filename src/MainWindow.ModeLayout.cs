@@ -247,14 +247,14 @@ namespace PSTConverterWizard
                     if (selectedMode == 20)
                     {
                         SelectAllCheckBox.Visible = false;
-                        IsScanning = false;
+                        IsProfileFound = false;
                         FileNameLayoutComboBox.Enabled = false; FileNameLayoutComboBox.Visible = false; FileNameLayoutLabel.Visible = false;
 
                         // Locate the profile root folder of the email client
                         string strProfileRoot = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
                         strProfileRoot += StringResources.ReadString(16409);
                         // Without the profile root there is nothing to scan, so the handler warns
-                        // and returns early, leaving IsScanning false and the output path empty
+                        // and returns early, leaving IsProfileFound false and the output path empty
                         // from the reset above.
                         if (!Directory.Exists(strProfileRoot))
                         {
@@ -311,12 +311,12 @@ namespace PSTConverterWizard
                         }
 
                         // An empty path means neither the named profile nor any matching folder
-                        // was found, and IsScanning stays false.
+                        // was found, and IsProfileFound stays false.
                         if (strProfilePath.Length > 0)
                         {
-                            // IsScanning is set only once a profile path exists, so it stays false
+                            // IsProfileFound is set only once a profile path exists, so it stays false
                             // whenever no source folder could be located.
-                            IsScanning = true;
+                            IsProfileFound = true;
                             strProfilePath += StringResources.ReadString(16695);
                             SearchText = strProfilePath;
                             outputPathTextBox.Text = SearchText;
@@ -329,12 +329,12 @@ namespace PSTConverterWizard
                     else if (selectedMode == 21)
                     {
                         SelectAllCheckBox.Visible = false;
-                        IsScanning = false;
+                        IsProfileFound = false;
                         FileNameLayoutComboBox.Enabled = false; FileNameLayoutComboBox.Visible = false; FileNameLayoutLabel.Visible = false;
 
                         string strProfileRoot = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
                         strProfileRoot += StringResources.ReadString(16902);
-                        // Unlike mode 20, a missing profile root here gives no message; IsScanning
+                        // Unlike mode 20, a missing profile root here gives no message; IsProfileFound
                         // simply stays false and the output path stays empty.
                         if (Directory.Exists(strProfileRoot))
                         {
@@ -344,7 +344,7 @@ namespace PSTConverterWizard
                             // enabled.
                             if (Directory.Exists(strProfileRoot))
                             {
-                                IsScanning = true;
+                                IsProfileFound = true;
                                 SearchText = strProfileRoot;
                                 outputPathTextBox.Text = SearchText;
                             }

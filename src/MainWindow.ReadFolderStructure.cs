@@ -878,7 +878,7 @@ namespace PSTConverterWizard
 										finally
 										{
 											if (fileStream != null)
-												((IDisposable)fileStream).Dispose();
+												fileStream.Dispose();
 										}
 									}
 									catch

@@ -77,7 +77,7 @@ namespace PSTConverterWizard
 
         public System.Collections.ArrayList srcMboxFiles = new System.Collections.ArrayList();
 
-        private bool IsScanning = false;
+        private bool IsProfileFound = false;
         private string SearchText = string.Empty;
         private string ExportPrefix = string.Empty;
         private string RunSourceDirectory = string.Empty;
