@@ -295,12 +295,12 @@ namespace PSTConverterWizard
                 // OpenSubKey returns null when the key does not exist. In that case every value
                 // below is skipped and strInstallationPath and DataDirectory keep their previous
                 // contents.
-                RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(RegistryPath);
-                if (registryKey != null)
+                RegistryKey NwRegKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(RegistryPath);
+                if (NwRegKey != null)
                 {
                     try
                     {
-                        object installPathValue = registryKey.GetValue(EmbeddedResources.StringResources.ReadString(5580));
+                        object installPathValue = NwRegKey.GetValue(EmbeddedResources.StringResources.ReadString(5580));
                         // A missing value or an empty string leaves strInstallationPath as it was.
                         if ((installPathValue != null)
                             && (installPathValue.ToString() != ""))
@@ -314,7 +314,7 @@ namespace PSTConverterWizard
 
                     try
                     {
-                        object dataDirectoryValue = registryKey.GetValue(EmbeddedResources.StringResources.ReadString(5597));
+                        object dataDirectoryValue = NwRegKey.GetValue(EmbeddedResources.StringResources.ReadString(5597));
                         if ((dataDirectoryValue != null)
                             && (dataDirectoryValue.ToString() != ""))
                         {
@@ -324,7 +324,7 @@ namespace PSTConverterWizard
                             // though the folder may not exist.
                             if (!System.IO.Directory.Exists(DataDirectory))
                             {
-                                System.IO.Directory.CreateDirectory(DataDirectory);
+                                System.IO.DirectoryInfo dir = System.IO.Directory.CreateDirectory(DataDirectory);
                             }
                         }
                     }
@@ -348,7 +348,7 @@ namespace PSTConverterWizard
 
                     // Unlike the reads above, this read has no inner try. An exception here falls
                     // to the outer catch and leaves IsRegistryFound true.
-                    object registeredValue = registryKey.GetValue(EmbeddedResources.StringResources.ReadString(5612));
+                    object registeredValue = NwRegKey.GetValue(EmbeddedResources.StringResources.ReadString(5612));
                     if ((registeredValue != null) &&
                         (registeredValue.ToString() != ""))
                     {
